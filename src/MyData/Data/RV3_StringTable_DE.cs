@@ -1,0 +1,43 @@
+using System;
+using System.Text;
+
+namespace MyData.Data
+{
+    /// <summary>
+    /// DE variant of RV3_StringTable. Each language table uses the same integer ID for the same
+    /// text.
+    /// </summary>
+    public class RV3_StringTable_DE : ASingleKeyData
+    {
+        public RV3_StringTable_DE()
+        {}
+
+        public RV3_StringTable_DE(int ID, string Desc)
+        {
+            this.ID = ID;
+            this.Desc = Desc;
+        }
+
+        public int ID { get; private set; }
+        public string Desc { get; private set; }
+
+        protected override void OnSetData(SQLiteQuery _query)
+        {
+            this.ID = _query.GetInteger("ID");
+            this.Desc = _query.GetString("Desc");
+        }
+
+        public static AData GetInstance()
+        {
+            return new RV3_StringTable_DE();
+        }
+
+        /// <summary>
+        /// ID is an int, so this always returns typeof(int).
+        /// </summary>
+        public override Type GetKey1Type()
+        {
+            return ID.GetType();
+        }
+    }
+}
