@@ -136,16 +136,16 @@ namespace Revolt3.Car
                 returnState.UIAccelerator   = state.UIAccelerator;    
                 returnState.UIHandling      = state.UIHandling;
                 returnState.UINitro         = state.UINitro;       
+                returnState.UIPower         = state.UIPower;
                 returnState.TotalScore      = state.TotalScore;
             }
             else
             {
-                // UIPower is not multiplied here either, so the result always has UIPower 0
-                // whatever the input.
                 returnState.UITopSpeed      = state.UITopSpeed    * upgrade.UITopSpeed;
                 returnState.UIAccelerator   = state.UIAccelerator * upgrade.UIAccelerator;    
                 returnState.UIHandling      = state.UIHandling    * upgrade.UIHandling;
                 returnState.UINitro         = state.UINitro       * upgrade.UINitro;       
+                returnState.UIPower         = state.UIPower       * upgrade.UIPower;
                 returnState.TotalScore      = state.TotalScore    * upgrade.TotalScore;
             }
 			

@@ -1,0 +1,18 @@
+// Stand-in for the Unity engine's UnityEngine.Debug: writes to standard output.
+using System;
+
+namespace UnityEngine
+{
+	public static class Debug
+	{
+		public static void Log(object message)
+		{
+			Console.WriteLine(message);
+		}
+
+		public static void LogError(object message)
+		{
+			Console.WriteLine("Error: " + message);
+		}
+	}
+}
