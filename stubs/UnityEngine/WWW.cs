@@ -1,0 +1,46 @@
+// Stand-in for the Unity engine's WWW: downloads at once, from disk for file:// URLs and plain paths, over HTTP otherwise.
+using System;
+using System.IO;
+using System.Net.Http;
+using System.Text;
+
+namespace UnityEngine
+{
+	public class WWW
+	{
+		private static readonly HttpClient s_http = new HttpClient();
+
+		public WWW(string url)
+		{
+			try
+			{
+				if (url.StartsWith("http://") || url.StartsWith("https://"))
+				{
+					using (HttpResponseMessage response = s_http.GetAsync(url).GetAwaiter().GetResult())
+					{
+						bytes = response.Content.ReadAsByteArrayAsync().GetAwaiter().GetResult();
+						if (!response.IsSuccessStatusCode)
+						{
+							error = (int)response.StatusCode + " " + response.ReasonPhrase;
+						}
+					}
+				}
+				else
+				{
+					bytes = File.ReadAllBytes(url.StartsWith("file://") ? Uri.UnescapeDataString(url.Substring(7)) : url);
+				}
+			}
+			catch (Exception e)
+			{
+				bytes = new byte[0];
+				error = e.Message;
+			}
+		}
+
+		public byte[] bytes { get; }
+		public string text { get { return Encoding.UTF8.GetString(bytes).TrimStart('\uFEFF'); } }
+		public string error { get; }
+		public bool isDone { get { return true; } }
+		public float progress { get { return 1f; } }
+	}
+}
