@@ -374,3 +374,8 @@ CREATE TABLE RV3_WGPTable ("ID" INTEGER, "TrackStringID" INTEGER);
 INSERT INTO RV3_WGPTable VALUES
 (1, 3),
 (2, 3);
+
+INSERT INTO RV3_CarJointTable VALUES
+(3, 1, 101, 1, 201, 2, 301, 1, 1, 1, 1);
+INSERT INTO RV3_CarDecalGroupTable VALUES
+(3, 'Prefab3', 10, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10);

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using AssetBundles;
-using Microsoft.Data.Sqlite;
 using MyData.Data;
 
 /// <summary>
@@ -11,16 +10,7 @@ public static class TestDb
 {
 	public static string Build()
 	{
-		string folder = Path.Combine( Path.GetTempPath(), "gamedb_" + Guid.NewGuid().ToString( "N" ) );
-		Directory.CreateDirectory( folder );
-		string path = Path.Combine( folder, "SqliteData.db" );
-		using( SqliteConnection db = new SqliteConnection( new SqliteConnectionStringBuilder { DataSource = path, Pooling = false }.ToString() ) )
-		{
-			db.Open();
-			SqliteCommand command = db.CreateCommand();
-			command.CommandText = File.ReadAllText( Path.Combine( AppContext.BaseDirectory, "data", "SqliteData.sql" ) );
-			command.ExecuteNonQuery();
-		}
+		string folder = Cdn.BuildDatabase( Path.Combine( AppContext.BaseDirectory, "data", "SqliteData.sql" ) );
 		DataManager.CloseDB();
 		AssetBundleManager.BaseDownloadingURL = folder;
 		return folder;

@@ -252,6 +252,10 @@ namespace Revolt3
 			{
 				Debug.Log("DeleteMessages!!! " + total);
 			});
+			IOSNotificationController.OnDeviceTokenReceived += OnDeviceTokenReceived;
+			IOSNotificationController.OnNotificationScheduleResult += OnNotificationScheduleResult;
+			IOSNotificationController.OnLocalNotificationReceived += HandleOnLocalNotificationReceived;
+			IOSNativeUtility.OnLocaleLoaded += GetLocale;
 
 			IsFirstMoveLobby = true;
 			// Keeps the screen on during play; OnDestroy restores the system setting.

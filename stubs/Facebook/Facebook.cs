@@ -1,4 +1,4 @@
-// Stand-in for the Facebook SDK for Unity (Facebook.Unity): billing answers unpaid unless a test sets FB.Canvas.TestPaymentId.
+// Stand-in for the Facebook SDK for Unity (Facebook.Unity): sign-in state the host sets, logout; billing answers unpaid unless a test sets FB.Canvas.TestPaymentId.
 using System.Collections.Generic;
 using System.Text.Json;
 using UnityEngine;
@@ -34,6 +34,14 @@ namespace Facebook.Unity
 
 	public static class FB
 	{
+		public static bool IsLoggedIn { get; set; }
+
+		public static void LogOut()
+		{
+			Debug.Log("FB.LogOut");
+			IsLoggedIn = false;
+		}
+
 		public static class Canvas
 		{
 			public static string TestPaymentId;

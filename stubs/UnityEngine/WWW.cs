@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's WWW: downloads at once, from disk for file:// URLs and plain paths, over HTTP otherwise.
+// Stand-in for the Unity engine's WWW: downloads at once, from disk for file:// URLs and plain paths, over HTTP otherwise (POST when given post data).
 using System;
 using System.IO;
 using System.Net.Http;
@@ -28,6 +28,26 @@ namespace UnityEngine
 				else
 				{
 					bytes = File.ReadAllBytes(url.StartsWith("file://") ? Uri.UnescapeDataString(url.Substring(7)) : url);
+				}
+			}
+			catch (Exception e)
+			{
+				bytes = new byte[0];
+				error = e.Message;
+			}
+		}
+
+		public WWW(string url, byte[] postData)
+		{
+			try
+			{
+				using (HttpResponseMessage response = s_http.PostAsync(url, new ByteArrayContent(postData)).GetAwaiter().GetResult())
+				{
+					bytes = response.Content.ReadAsByteArrayAsync().GetAwaiter().GetResult();
+					if (!response.IsSuccessStatusCode)
+					{
+						error = (int)response.StatusCode + " " + response.ReasonPhrase;
+					}
 				}
 			}
 			catch (Exception e)

@@ -1,5 +1,6 @@
 using UnityEngine;
-using Revolt3.User.Data;
+using static Revolt3.User.Data;
+using Revolt3.Cameras;
 using Revolt3.Race.Skill;
 
 namespace Revolt3.Car

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Revolt3.Car
+{
+	public class CarController : MonoBehaviour
+	{
+	}
+}

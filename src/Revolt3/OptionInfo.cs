@@ -1,0 +1,9 @@
+namespace Revolt3
+{
+	public class OptionInfo
+	{
+		public void RoadData()
+		{
+		}
+	}
+}

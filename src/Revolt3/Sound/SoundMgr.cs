@@ -1,0 +1,9 @@
+namespace Revolt3.Sound
+{
+	public class SoundMgr
+	{
+		public static void Init()
+		{
+		}
+	}
+}
