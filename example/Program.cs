@@ -27,19 +27,37 @@ public static class Program
 		GameServer.Server l_Server = new GameServer.Server();
 		string l_Url = l_Server.Start();
 		Debug.Log("Game server stand-in at " + l_Url);
+		BuildScene(l_Url);
 
+		int l_Frame = 0;
+		while (l_Frame < FrameCount && !Application.quitRequested)
+		{
+			Frames.Step(FrameTime);
+			++l_Frame;
+		}
+		Debug.Log("Stopped after " + l_Frame + " frames; connected to the server: " + NetworkManager.Instance.IsConnected + ", player " + Data.Instance.MyID);
+		l_Server.Stop();
+	}
+
+	/// <summary>
+	/// The start scene's objects: user data, NetworkManager on "device-1" at the server, UIManager
+	/// given one object per screen class the game holds (and the extra screen classes), the
+	/// managers, then GameManager.
+	/// </summary>
+	public static GameManager BuildScene(string _url, params Type[] _extraScreens)
+	{
 		GameObject l_UserData = new GameObject("UserData");
 		l_UserData.tag = Constants.Tag.UserData;
 		l_UserData.AddComponent<Data>();
 
 		NetworkManager l_Network = new GameObject("NetworkManager").AddComponent<NetworkManager>();
-		l_Network.m_ServerUrl = l_Url;
+		l_Network.m_ServerUrl = _url;
 		l_Network.m_DeviceID = "device-1";
 
 		GameObject l_UI = new GameObject("UIManager");
 		l_UI.SetActive(false);
 		UIManager l_Manager = l_UI.AddComponent<UIManager>();
-		foreach (Type l_Type in typeof(UIManager).Assembly.GetTypes().Where(t => !t.IsAbstract && (t.IsSubclassOf(typeof(SubUIBase)) || t.IsSubclassOf(typeof(MainUIBase)))))
+		foreach (Type l_Type in typeof(UIManager).Assembly.GetTypes().Where(t => !t.IsAbstract && (t.IsSubclassOf(typeof(SubUIBase)) || t.IsSubclassOf(typeof(MainUIBase)))).Concat(_extraScreens))
 		{
 			GameObject l_Screen = new GameObject(l_Type.Name);
 			l_Screen.SetActive(false);
@@ -55,15 +73,6 @@ public static class Program
 		new GameObject("ReplayMgr").AddComponent<ReplayMgr>();
 		new GameObject("ResourceManager").AddComponent<ResourceManager>();
 		new GameObject("FaceBookMgr").AddComponent<FaceBookMgr>();
-		new GameObject("GameManager").AddComponent<GameManager>();
-
-		int l_Frame = 0;
-		while (l_Frame < FrameCount && !Application.quitRequested)
-		{
-			Frames.Step(FrameTime);
-			++l_Frame;
-		}
-		Debug.Log("Stopped after " + l_Frame + " frames; connected to the server: " + l_Network.IsConnected + ", player " + Data.Instance.MyID);
-		l_Server.Stop();
+		return new GameObject("GameManager").AddComponent<GameManager>();
 	}
 }
