@@ -379,3 +379,32 @@ INSERT INTO RV3_CarJointTable VALUES
 (3, 1, 101, 1, 201, 2, 301, 1, 1, 1, 1);
 INSERT INTO RV3_CarDecalGroupTable VALUES
 (3, 'Prefab3', 10, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10);
+INSERT INTO RV3_StringTable VALUES
+(10774, 'D Class Grand Prix'),
+(10887, 'C Class Grand Prix'),
+(10890, 'B Class Grand Prix');
+INSERT INTO RV3_StringTable_EN VALUES
+(10774, 'D Class Grand Prix'),
+(10887, 'C Class Grand Prix'),
+(10890, 'B Class Grand Prix');
+INSERT INTO RV3_WGPRewardTable VALUES
+(4, 0, 0),
+(5, 2, 0);
+INSERT INTO RV3_StringTable VALUES
+(1001, 'Rewards'),
+(1002, 'Race End Leaderboard Rewards'),
+(1003, 'Done'),
+(1004, 'Daily Position Rewards'),
+(1005, 'No.');
+INSERT INTO RV3_StringTable_EN VALUES
+(1001, 'Rewards'),
+(1002, 'Race End Leaderboard Rewards'),
+(1003, 'Done'),
+(1004, 'Daily Position Rewards'),
+(1005, 'No.');
+INSERT INTO RV3_StringTable_KR VALUES
+(1001, '보상'),
+(1002, '레이스 종료 순위 보상'),
+(1003, '완료'),
+(1004, '일일 순위 보상'),
+(1005, '번호');

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using AssetBundles;
+using MyData.Data;
 using Revolt3;
 using Revolt3.Cameras;
 using Revolt3.User;
@@ -10,8 +13,9 @@ using UISystem;
 using UnityEngine;
 
 /// <summary>
-/// Does the engine's part: lays out the download folder, starts the game server stand-in, builds the
-/// start scene and runs its frames until the game quits or the frame budget is spent.
+/// Does the engine's part: lays out the CDN and patches an empty download folder from it, starts the
+/// game server stand-in, builds the start scene and runs its frames until the game quits or the
+/// frame budget is spent.
 /// </summary>
 public static class Program
 {
@@ -22,7 +26,10 @@ public static class Program
 	{
 		if (CultureInfo.CurrentCulture.Name.Length == 0)
 			CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("en-GB");
-		AssetBundleManager.BaseDownloadingURL = Cdn.BuildDatabase(Path.Combine(AppContext.BaseDirectory, "data", "SqliteData.sql"));
+		AssetBundleManager.BaseDownloadingURL = Directory.CreateTempSubdirectory("downloads_").FullName;
+		Patch(PatchScene(Cdn.Build(Path.Combine(AppContext.BaseDirectory, "data"))));
+		Debug.Log("Database: string 2 reads \"" + DataManager.GetRV3_StringTable(2).Desc + "\"");
+		Frames.Reset();
 
 		GameServer.Server l_Server = new GameServer.Server();
 		string l_Url = l_Server.Start();
@@ -37,6 +44,54 @@ public static class Program
 		}
 		Debug.Log("Stopped after " + l_Frame + " frames; connected to the server: " + NetworkManager.Instance.IsConnected + ", player " + Data.Instance.MyID);
 		l_Server.Stop();
+	}
+
+	/// <summary>
+	/// The patch scene: a NetworkManager that is only asked whether the build is live, and
+	/// PatchManager given the CDN folder's file:// URL.
+	/// </summary>
+	public static PatchManager PatchScene(string _cdnFolder, bool _live = false)
+	{
+		NetworkManager l_Network = new GameObject("NetworkManager").AddComponent<NetworkManager>();
+		l_Network.enabled = false;
+		l_Network.m_IsLive = _live;
+		GameObject l_Object = new GameObject("PatchManager");
+		l_Object.SetActive(false);
+		PatchManager l_Patch = l_Object.AddComponent<PatchManager>();
+		typeof(PatchManager).GetField("PatchUrl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(l_Patch, "file://" + _cdnFolder);
+		l_Object.SetActive(true);
+		return l_Patch;
+	}
+
+	/// <summary>
+	/// Runs the patch as the title screen does: the version check, on Success (or Success2) the
+	/// download list, then the download; prints each answer and returns them.
+	/// </summary>
+	public static List<string> Patch(PatchManager _patch)
+	{
+		List<string> l_Lines = new List<string>();
+		bool l_Done = false;
+		Action<string, bool> l_Answer = (_line, _end) => { Debug.Log("Patch " + _line); l_Lines.Add(_line); l_Done |= _end; };
+		Func<string, string> l_Error = _err => string.IsNullOrEmpty(_err) ? "" : " (" + _err + ")";
+		_patch.StarPatch(
+			(_code, _err) =>
+			{
+				bool l_Go = _code == StatusCode.Success || _code == StatusCode.Success2;
+				l_Answer("check: " + _code + l_Error(_err), !l_Go);
+				if (l_Go)
+					_patch.StartCoroutine(_patch.CreateDownLoadList());
+			},
+			(_code, _count, _size, _err) =>
+			{
+				l_Answer("list: " + _code + ", " + _count + " files, " + _size + " bytes" + l_Error(_err), _code != StatusCode.Success);
+				if (_code == StatusCode.Success)
+					_patch.StartDownload();
+			},
+			(_code, _count, _total, _current, _size, _err) => l_Answer("download: " + _code + ", " + _count + "/" + _total + " files, " + _current + "/" + _size + " bytes" + l_Error(_err), _code != StatusCode.Success),
+			() => l_Answer("complete", true));
+		for (int i = 0; i < 100 && !l_Done; ++i)
+			Frames.Step(FrameTime);
+		return l_Lines;
 	}
 
 	/// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using LitJson;
 using Facebook.Unity;
 
 public static class FBPayments

@@ -10,9 +10,7 @@ using System.IO;
 using System.Xml.Serialization;
 using MyData.Data;
 using Revolt3;
-using fastJSON;
 using AssetBundles;
-using Analytics;
 
 public class PatchManager : MonoBehaviour
 {
@@ -605,7 +603,7 @@ public class PatchManager : MonoBehaviour
         SW_NewVersion = null;
 
         FS_NewVersion.Close();
-        SW_NewVersion = null;
+        FS_NewVersion = null;
         
         string l_path = Utility.Combine(AssetBundleManager.BaseDownloadingURL, "downloaded_version.dat");
         if (File.Exists(l_path))

@@ -3,7 +3,6 @@ using System.Collections;
 using Revolt3;
 using Revolt3.Mode;
 using MyData.Data;
-using Revolt3.UI.Garage;
 
 
 namespace UISystem
@@ -40,7 +39,7 @@ namespace UISystem
 
         #region MonoBehaviour
 
-        private void OnDestory()
+        private void OnDestroy()
         {
             Ins = null;
         }

@@ -72,6 +72,13 @@ namespace UISystem
 		
 		void SetInfo()
 		{
+			seasonInfo_.Set(MyData.Data.eGPType.IGP);
+			todayInfo_.Set(MyData.Data.eGPType.IGP);
+			seasonEndTimer_.Set(MyData.Data.eGPType.IGP);
+			rewardInfo_.Set(MyData.Data.eGPType.IGP);
+
+			MyData.Data.RV3_TrackTable findTrack = MyData.Data.DataManager.GetRV3_TrackTable(Revolt3.Library.Singleton<Revolt3.Mode.GPMgr>.Instance.IGPInfo_.TrackID);
+			trackInfo_.Set(findTrack, Revolt3.Library.Singleton<Revolt3.Mode.GPMgr>.Instance.IGPInfo_.Lap, false);
 		}
 		
 		/// <summary>

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
-using LitJson;
 using Boomlagoon.JSON;
-using TitanFrame;
 
 namespace UISystem
 {

@@ -33,6 +33,8 @@ namespace GameServer
 	{
 		public string ID, Device, Nickname, GcmToken;
 		public int CarCount = 1, StandardCount = 1, PremiumCount = 1;
+		public int Coin;
+		public Dictionary<int, int> Items = new Dictionary<int, int>();
 		public DateTime StandardRefresh, PremiumRefresh;
 		public List<string> Friends = new List<string>(), Requests = new List<string>(), Tokens = new List<string>();
 		public Dictionary<string, Ticket> Tickets = new Dictionary<string, Ticket>();
@@ -240,6 +242,16 @@ namespace GameServer
 			l_User.Add("id", _player.ID);
 			l_User.Add("nickname", _player.Nickname);
 			l_User.Add("carCount", _player.CarCount);
+			l_User.Add("coin", _player.Coin);
+			JSONArray l_Items = new JSONArray();
+			foreach (KeyValuePair<int, int> l_Pair in _player.Items)
+			{
+				JSONObject l_Item = new JSONObject();
+				l_Item.Add("id", l_Pair.Key);
+				l_Item.Add("count", l_Pair.Value);
+				l_Items.Add(l_Item);
+			}
+			l_User.Add("items", l_Items);
 			l_User.Add("exclusiveItem", l_Free);
 			JSONObject l_Battery = new JSONObject();
 			foreach (KeyValuePair<string, Ticket> l_Pair in _player.Tickets)

@@ -13,6 +13,7 @@ namespace Revolt3.Car
 		public CarTireStep TireStepData { get; private set; }
 		public int BodyDecalSlot { get; private set; }
 		public int[][] paintInfo { get; private set; }
+		public CarParts Parts { get { return parts_; } }
 		public UIState MajorStatWithReinforce { get { return Stat(OperationStepData, ControlStepData, TireStepData, UpgradeTable); } }
 
 		CarParts parts_;

@@ -22,7 +22,9 @@ namespace Revolt3.User
 
 		public class InviteFBFriend
 		{
+			public string id;
 			public string nickname;
+			public bool check;
 
 			public bool ContainsNickname(string _text)
 			{
@@ -55,6 +57,8 @@ namespace Revolt3.User
 		public string MyID { get; private set; }
 		public UserInfo MyInfo { get; private set; }
 		public int MyCarCount { get; private set; }
+		public int Coin { get; private set; }
+		public Dictionary<int, int> Items { get; private set; }
 		public int MaxInGameFriendCount { get; private set; }
 		public CarTableData SelectedCarTableData { get; set; }
 		public List<Friend> FriendList { get; private set; }
@@ -85,6 +89,8 @@ namespace Revolt3.User
 			MyID = string.Empty;
 			MyInfo = new UserInfo();
 			MyCarCount = 0;
+			Coin = 0;
+			Items = new Dictionary<int, int>();
 			MaxInGameFriendCount = 0;
 			SelectedCarTableData = null;
 			FriendList = new List<Friend>();
@@ -99,6 +105,10 @@ namespace Revolt3.User
 			JSONObject l_User = _json.GetObject("user");
 			MyID = l_User.GetString("id");
 			MyCarCount = (int)l_User.GetNumber("carCount");
+			Coin = (int)l_User.GetNumber("coin");
+			Items.Clear();
+			foreach (JSONValue l_Item in l_User.GetArray("items"))
+				Items[(int)l_Item.Obj.GetNumber("id")] = (int)l_Item.Obj.GetNumber("count");
 
 			JSONObject l_Free = l_User.GetObject("exclusiveItem");
 			exclusiveItemInfo_ = new ExclusiveItemInfo();

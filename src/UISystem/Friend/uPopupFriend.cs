@@ -1,13 +1,9 @@
 using Revolt3;
 using Boomlagoon.JSON;
-using Revolt3.Table;
-using LitJson;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.SocialPlatforms;
 using STR = Revolt3.Constants.STR;
-using Revolt3.UI.Lobby.Support;
 using Revolt3.UI.Lobby;
 
 namespace UISystem.Friend

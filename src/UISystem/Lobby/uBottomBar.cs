@@ -2,7 +2,7 @@ using UnityEngine;
 
 using Revolt3;
 using Revolt3.User;
-using Revolt3.Constants;
+using static Revolt3.Constants;
 
 namespace UISystem.Lobby
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 
 using Revolt3;
 using Revolt3.Car;
-using Revolt3.Constants;
+using Car = Revolt3.Car;
 using Revolt3.UI;
 
 using MyData.Data;

@@ -107,8 +107,8 @@ namespace UISystem.Lobby
         }
 
         /// <summary>
-        /// Closing only reverses the tween; the menu object stays active and the arrow flips when
-        /// FinishMenuEvent runs.
+        /// Opening shows the menu and slides it in; closing slides it back, and FinishMenuEvent
+        /// hides it and flips the arrow when the slide ends.
         /// </summary>
         private void Menu(bool _open)
         {
@@ -135,7 +135,7 @@ namespace UISystem.Lobby
                 arrow_.localEulerAngles = arrowUp;
             }
             else {
-                objMenu_.SetActive(true);
+                objMenu_.SetActive(false);
                 arrow_.localEulerAngles = arrowDown;
             }
         }

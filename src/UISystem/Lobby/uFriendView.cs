@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Revolt3.Constants;
 
 namespace UISystem.Lobby {
     /// <summary>

@@ -1,0 +1,11 @@
+using MyData.Data;
+
+namespace Revolt3.Mode
+{
+	public class ResultReward
+	{
+		public eRewardType Type;
+		public int Index;
+		public int Value;
+	}
+}

@@ -1,0 +1,10 @@
+using Revolt3;
+
+namespace UISystem
+{
+	public class UIRaceRsultValue : UIValueBase
+	{
+		public eGameMode GameMode_;
+		public bool IsSuccess;
+	}
+}

@@ -1,0 +1,8 @@
+namespace UISystem
+{
+	public enum eLoadingBarType
+	{
+		DOWNLOAD,
+		LOAD,
+	}
+}

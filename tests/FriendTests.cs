@@ -1,0 +1,220 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Facebook.Unity;
+using Revolt3;
+using Revolt3.User;
+using UISystem;
+using UISystem.Friend;
+using UISystem.Lobby;
+using UnityEngine;
+using Xunit;
+
+public class FriendTests
+{
+	readonly GameManager game_ = Scene.Boot();
+
+	public FriendTests()
+	{
+		Window<uPopupFriend, uItem>( "ScrollView" );
+		Window<uPopupInviteFBFriend, uInviteItem>( "Trans_Parent" );
+	}
+
+	static T F<T>( object _o, string _name )
+	{
+		return (T)_o.GetType().GetField( _name, BindingFlags.NonPublic | BindingFlags.Instance ).GetValue( _o );
+	}
+
+	/// <summary>
+	/// Gives the window's screen what the scene gives it: a panel, and one row under the rows' parent in the pooled list.
+	/// </summary>
+	static void Window<TWin, TRow>( string _parent ) where TWin : SubUIBase where TRow : Component
+	{
+		TWin w = UIManager.Instance.screens_.Select( s => s.GetComponent<TWin>() ).Last( s => s != null );
+		w.gameObject.AddComponent<UIPanel>();
+		GameObject row = new GameObject( "Item" );
+		row.transform.parent = F<Component>( w, _parent ).transform;
+		F<List<TRow>>( w, "list" ).Add( row.AddComponent<TRow>() );
+	}
+
+	static TRow[] Rows<TRow>() where TRow : Component
+	{
+		return UIManager.Instance.GetCurSubUI().GetComponentsInChildren<TRow>( false );
+	}
+
+	static string[] Names<TRow>() where TRow : Component
+	{
+		return Rows<TRow>().Select( r => r.gameObject.GetComponentInChildren<UILabel>().text ).ToArray();
+	}
+
+	static (bool, bool, bool) Buttons( uPopupFriend _w )
+	{
+		return (F<GameObject>( _w, "SearchBar" ).activeSelf, F<GameObject>( _w, "AllAcceptBtn" ).activeSelf, F<GameObject>( _w, "FaceBookBtn" ).activeSelf);
+	}
+
+	uPopupFriend Open()
+	{
+		game_.SendFriendList();
+		Frames.Step( 0.1f );
+		UIManager.Instance.OpenSubUI( eSubUI.SU_POPUP_FRIEND, null );
+		Frames.Step( 0.1f );
+		return uPopupFriend.Ins;
+	}
+
+	[Fact]
+	public void TabsFillPooledRowsFromTheUserData()
+	{
+		uPopupFriend w = Open();
+		uTopMenuWidget[] tabs = F<uTopMenuWidget[]>( w, "topMenu" );
+
+		Assert.Equal( new[] { "Comet", "Drift" }, Names<uItem>() );
+		Assert.Equal( -55f, Rows<uItem>()[1].transform.localPosition.y );
+		Assert.Equal( ("Friends 2/50", (false, false, false), false), (F<UILabel>( w, "TotalCount" ).text, Buttons( w ), F<UIScrollView>( w, "ScrollView" ).enabled) );
+
+		tabs[2].OnClick();
+		Assert.Equal( new[] { "Echo" }, Names<uItem>() );
+		Assert.Equal( ("Requests 1/50", (false, true, false), 2), (F<UILabel>( w, "TotalCount" ).text, Buttons( w ), w.GetComponentsInChildren<uItem>( true ).Length) );
+
+		tabs[1].OnClick();
+		Assert.Empty( Rows<uItem>() );
+		Assert.Equal( ("Friends 2/50", (true, false, true)), (F<UILabel>( w, "TotalCount" ).text, Buttons( w )) );
+	}
+
+	[Fact]
+	public void SearchAsksTheServerOncePerHalfSecondAndShowsTheReplyNoSoonerThanThat()
+	{
+		uPopupFriend w = Open();
+		UIInput box = F<UIInput>( w, "SearchFirend" );
+		F<uTopMenuWidget[]>( w, "topMenu" )[1].OnClick();
+
+		box.value = "DRI";
+		w.OnClick_SearchFriend();
+		box.value = "com";
+		Frames.Step( 0.1f );
+		w.OnClick_SearchFriend();
+		Frames.Step( 0.3f );
+		Assert.Empty( Rows<uItem>() );
+		Assert.True( uWating.Instance.activeSelf );
+		Frames.Step( 0.15f );
+		Assert.Equal( new[] { "Drift" }, Names<uItem>() );
+		Assert.Equal( ((true, false, false), false), (Buttons( w ), uWating.Instance.activeSelf) );
+
+		w.OnClick_SearchFriend();
+		Frames.Step( 0.1f );
+		Frames.Step( 0.5f );
+		Assert.Equal( new[] { "Comet" }, Names<uItem>() );
+	}
+
+	[Fact]
+	public void EmptySearchClearsTheResultsAndAFailedOneOpensTheErrorPopup()
+	{
+		uPopupFriend w = Open();
+		UIInput box = F<UIInput>( w, "SearchFirend" );
+		box.value = "dri";
+		w.OnClick_SearchFriend();
+		Frames.Step( 0.1f );
+		Frames.Step( 0.5f );
+
+		box.value = "";
+		w.OnClick_SearchFriend();
+		Assert.Equal( (0, (true, false, true), false), (game_.UserData.SearchFriendList.Count, Buttons( w ), uWating.Instance.activeSelf) );
+		Assert.Empty( Rows<uItem>() );
+
+		Frames.Step( 0.5f );
+		NetworkManager.Instance.m_ServerUrl = "http://127.0.0.1:1";
+		box.value = "dri";
+		w.OnClick_SearchFriend();
+		Frames.Step( 0.6f );
+		Assert.Equal( (eSubUI.SU_POPUP_FRIEND, true), (UIManager.Instance.GetCurSubUIType(), uWating.Instance.activeSelf) );
+		Frames.Step( 0.15f );
+		Assert.Equal( (eSubUI.SU_MSGBOX_OK, false), (UIManager.Instance.GetCurSubUIType(), uWating.Instance.activeSelf) );
+	}
+
+	[Fact]
+	public void NearTheBottomMoreFacebookFriendsComeAndTheInviteButtonOpensThePicker()
+	{
+		uPopupFriend w = Open();
+		w.OnClick_InviteFaceBookList();
+		Assert.Equal( eSubUI.SU_POPUP_INVITE_FB_FRIEND, UIManager.Instance.GetCurSubUIType() );
+		Frames.Step( 0.1f );
+		UIManager.Instance.CloseSubUI();
+		Frames.Step( 0.1f );
+
+		FB.IsLoggedIn = true;
+		UIScrollView view = F<UIScrollView>( w, "ScrollView" );
+		view.verticalScrollBar.value = 0.95f;
+		w.ChangeScroll();
+		w.ChangeScroll();
+		Assert.Equal( 7, game_.UserData.FriendList.Count );
+		Frames.Step( 0.15f );
+		Assert.Equal( (7, true, 0.95f), (Rows<uItem>().Length, view.enabled, view.verticalScrollBar.value) );
+		Assert.Equal( new Vector3( 0, -330, 0 ), Rows<uItem>()[6].transform.localPosition );
+
+		Frames.Step( 0.4f );
+		w.ChangeScroll();
+		Frames.Step( 0.15f );
+		Assert.Equal( "Fay Grant", Names<uItem>().Last() );
+		Frames.Step( 0.5f );
+		w.ChangeScroll();
+		Assert.False( uWating.Instance.activeSelf );
+
+		w.OnClick_InviteFaceBookList();
+		Frames.Step( 0.1f );
+		Assert.Equal( new[] { "Gus Hale", "Ivy Jones", "Jon Kerr", "Kim Lowe", "Leo Mann" }, Names<uInviteItem>() );
+		UIManager.Instance.CloseSubUI();
+		Frames.Step( 0.1f );
+
+		GameObject board = F<GameObject>( new GameObject( "Leaderboard" ).AddComponent<uLeaderboard>(), "gameObj_" );
+		board.SetActive( false );
+		w.OnBtnClose();
+		Frames.Step( 0.1f );
+		Assert.Equal( (true, eSubUI.None), (board.activeSelf, UIManager.Instance.GetCurSubUIType()) );
+	}
+
+	[Fact]
+	public void PickerFiltersByNicknameInvitesTheChosenAndLoadsMoreNearTheBottom()
+	{
+		FB.IsLoggedIn = true;
+		Open().OnClick_InviteFaceBookList();
+		Frames.Step( 0.1f );
+		uPopupInviteFBFriend p = uPopupInviteFBFriend.Ins;
+		Assert.Equal( (new Vector3( 134, 0, 0 ), new Vector3( -146, -60, 0 )), (Rows<uInviteItem>()[1].transform.localPosition, Rows<uInviteItem>()[2].transform.localPosition) );
+
+		F<UIInput>( p, "SearchFriend" ).value = "j";
+		p.OnClick_Search();
+		Assert.Equal( new[] { "Ivy Jones", "Jon Kerr" }, Names<uInviteItem>() );
+		Rows<uInviteItem>()[1].OnClick();
+		Assert.Equal( "Select all 1/50", F<UILabel>( p, "Label_Count" ).text );
+
+		p.OnClick_Invite();
+		Assert.Equal( new[] { "Gus Hale", "Ivy Jones", "Kim Lowe", "Leo Mann" }, Names<uInviteItem>() );
+
+		F<UIScrollView>( p, "ScrollView" ).verticalScrollBar.value = 0.95f;
+		p.ChangeScroll();
+		Assert.Equal( "Mia Nash", Names<uInviteItem>().Last() );
+	}
+
+	[Fact]
+	public void SelectAllChecksTheFirstFiftyAndClearsTheRest()
+	{
+		for( int i = 0; i < 60; ++i )
+		{
+			game_.UserData.InviteFBFriendList.Add( new Data.InviteFBFriend { id = "invite-" + i, nickname = "Racer " + i } );
+		}
+		UIManager.Instance.OpenSubUI( eSubUI.SU_POPUP_INVITE_FB_FRIEND, null );
+		Frames.Step( 0.1f );
+		uPopupInviteFBFriend p = uPopupInviteFBFriend.Ins;
+		uInviteItem[] rows = Rows<uInviteItem>();
+		System.Func<string> checks = () => string.Concat( game_.UserData.InviteFBFriendList.Select( f => f.check ? "1" : "0" ) );
+
+		p.OnClick_AllCheck();
+		rows[55].OnClick();
+		Assert.Equal( (new string( '1', 50 ) + new string( '0', 10 ), false, "Select all 50/50"), (checks(), p.CheckCount(), F<UILabel>( p, "Label_Count" ).text) );
+
+		rows[0].OnClick();
+		Assert.Equal( (false, true, "Select all 49/50"), (F<GameObject>( p, "goAllCheck" ).activeSelf, p.CheckCount(), F<UILabel>( p, "Label_Count" ).text) );
+		p.OnClick_AllCheck();
+		p.OnClick_AllCheck();
+		Assert.Equal( (new string( '0', 60 ), "Select all 0/50"), (checks(), F<UILabel>( p, "Label_Count" ).text) );
+	}
+}
