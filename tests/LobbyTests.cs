@@ -209,16 +209,15 @@ public class LobbyTests
 		Transform arrow = Get<Transform>(watch, "arrow_");
 		TweenPosition slide = Get<TweenPosition>(watch, "twPos_");
 		slide.to = new Vector3(200f, 0f, 0f);
+		slide.onFinished.Add(new EventDelegate(watch.FinishMenuEvent));
 		menu.SetActive(false);
 
 		watch.OnClick_MenuButton();
 		Frames.Step(1.5f);
-		watch.FinishMenuEvent();
 		Assert.Equal((true, 200f, new Vector3(0, 0, -90)), (menu.activeSelf, slide.transform.localPosition.x, arrow.localEulerAngles));
 
 		watch.OnClick_MenuButton();
 		Frames.Step(1.5f);
-		watch.FinishMenuEvent();
 		Assert.Equal((false, 0f, new Vector3(0, 0, 90)), (menu.activeSelf, slide.transform.localPosition.x, arrow.localEulerAngles));
 	}
 

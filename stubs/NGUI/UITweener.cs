@@ -1,10 +1,29 @@
-// Replacement for NGUI's UITweener, TweenAlpha and TweenPosition: a tween runs over the engine's frames, then disables itself.
+// Replacement for NGUI's UITweener, TweenAlpha, TweenPosition and EventDelegate: a tween runs over the engine's frames, then calls its onFinished delegates and disables itself.
 using System;
+using System.Collections.Generic;
 using UnityEngine;
+
+public class EventDelegate
+{
+	public delegate void Callback();
+
+	private Callback m_callback;
+
+	public EventDelegate(Callback callback)
+	{
+		m_callback = callback;
+	}
+
+	public void Execute()
+	{
+		m_callback();
+	}
+}
 
 public abstract class UITweener : MonoBehaviour
 {
 	public float duration = 1f;
+	public List<EventDelegate> onFinished = new List<EventDelegate>();
 	[SerializeField] private float m_factor;
 	[SerializeField] private int m_direction = 1;
 
@@ -33,6 +52,10 @@ public abstract class UITweener : MonoBehaviour
 		if (m_factor == (m_direction > 0 ? 1f : 0f))
 		{
 			enabled = false;
+			foreach (EventDelegate finished in onFinished)
+			{
+				finished.Execute();
+			}
 		}
 	}
 
