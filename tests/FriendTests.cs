@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Facebook.Unity;
 using Revolt3;
 using Revolt3.User;
@@ -9,6 +8,7 @@ using UISystem.Friend;
 using UISystem.Lobby;
 using UnityEngine;
 using Xunit;
+using static Scene;
 
 public class FriendTests
 {
@@ -20,21 +20,16 @@ public class FriendTests
 		Window<uPopupInviteFBFriend, uInviteItem>( "Trans_Parent" );
 	}
 
-	static T F<T>( object _o, string _name )
-	{
-		return (T)_o.GetType().GetField( _name, BindingFlags.NonPublic | BindingFlags.Instance ).GetValue( _o );
-	}
-
 	/// <summary>
 	/// Gives the window's screen what the scene gives it: a panel, and one row under the rows' parent in the pooled list.
 	/// </summary>
 	static void Window<TWin, TRow>( string _parent ) where TWin : SubUIBase where TRow : Component
 	{
-		TWin w = UIManager.Instance.screens_.Select( s => s.GetComponent<TWin>() ).Last( s => s != null );
+		TWin w = Screen<TWin>().GetComponent<TWin>();
 		w.gameObject.AddComponent<UIPanel>();
 		GameObject row = new GameObject( "Item" );
-		row.transform.parent = F<Component>( w, _parent ).transform;
-		F<List<TRow>>( w, "list" ).Add( row.AddComponent<TRow>() );
+		row.transform.parent = Get<Component>( w, _parent ).transform;
+		Get<List<TRow>>( w, "list" ).Add( row.AddComponent<TRow>() );
 	}
 
 	static TRow[] Rows<TRow>() where TRow : Component
@@ -49,7 +44,7 @@ public class FriendTests
 
 	static (bool, bool, bool) Buttons( uPopupFriend _w )
 	{
-		return (F<GameObject>( _w, "SearchBar" ).activeSelf, F<GameObject>( _w, "AllAcceptBtn" ).activeSelf, F<GameObject>( _w, "FaceBookBtn" ).activeSelf);
+		return (Get<GameObject>( _w, "SearchBar" ).activeSelf, Get<GameObject>( _w, "AllAcceptBtn" ).activeSelf, Get<GameObject>( _w, "FaceBookBtn" ).activeSelf);
 	}
 
 	uPopupFriend Open()
@@ -65,27 +60,27 @@ public class FriendTests
 	public void TabsFillPooledRowsFromTheUserData()
 	{
 		uPopupFriend w = Open();
-		uTopMenuWidget[] tabs = F<uTopMenuWidget[]>( w, "topMenu" );
+		uTopMenuWidget[] tabs = Get<uTopMenuWidget[]>( w, "topMenu" );
 
 		Assert.Equal( new[] { "Comet", "Drift" }, Names<uItem>() );
 		Assert.Equal( -55f, Rows<uItem>()[1].transform.localPosition.y );
-		Assert.Equal( ("Friends 2/50", (false, false, false), false), (F<UILabel>( w, "TotalCount" ).text, Buttons( w ), F<UIScrollView>( w, "ScrollView" ).enabled) );
+		Assert.Equal( ("Friends 2/50", (false, false, false), false), (Get<UILabel>( w, "TotalCount" ).text, Buttons( w ), Get<UIScrollView>( w, "ScrollView" ).enabled) );
 
 		tabs[2].OnClick();
 		Assert.Equal( new[] { "Echo" }, Names<uItem>() );
-		Assert.Equal( ("Requests 1/50", (false, true, false), 2), (F<UILabel>( w, "TotalCount" ).text, Buttons( w ), w.GetComponentsInChildren<uItem>( true ).Length) );
+		Assert.Equal( ("Requests 1/50", (false, true, false), 2), (Get<UILabel>( w, "TotalCount" ).text, Buttons( w ), w.GetComponentsInChildren<uItem>( true ).Length) );
 
 		tabs[1].OnClick();
 		Assert.Empty( Rows<uItem>() );
-		Assert.Equal( ("Friends 2/50", (true, false, true)), (F<UILabel>( w, "TotalCount" ).text, Buttons( w )) );
+		Assert.Equal( ("Friends 2/50", (true, false, true)), (Get<UILabel>( w, "TotalCount" ).text, Buttons( w )) );
 	}
 
 	[Fact]
 	public void SearchAsksTheServerOncePerHalfSecondAndShowsTheReplyNoSoonerThanThat()
 	{
 		uPopupFriend w = Open();
-		UIInput box = F<UIInput>( w, "SearchFirend" );
-		F<uTopMenuWidget[]>( w, "topMenu" )[1].OnClick();
+		UIInput box = Get<UIInput>( w, "SearchFirend" );
+		Get<uTopMenuWidget[]>( w, "topMenu" )[1].OnClick();
 
 		box.value = "DRI";
 		w.OnClick_SearchFriend();
@@ -109,7 +104,7 @@ public class FriendTests
 	public void EmptySearchClearsTheResultsAndAFailedOneOpensTheErrorPopup()
 	{
 		uPopupFriend w = Open();
-		UIInput box = F<UIInput>( w, "SearchFirend" );
+		UIInput box = Get<UIInput>( w, "SearchFirend" );
 		box.value = "dri";
 		w.OnClick_SearchFriend();
 		Frames.Step( 0.1f );
@@ -141,7 +136,7 @@ public class FriendTests
 		Frames.Step( 0.1f );
 
 		FB.IsLoggedIn = true;
-		UIScrollView view = F<UIScrollView>( w, "ScrollView" );
+		UIScrollView view = Get<UIScrollView>( w, "ScrollView" );
 		view.verticalScrollBar.value = 0.95f;
 		w.ChangeScroll();
 		w.ChangeScroll();
@@ -164,7 +159,7 @@ public class FriendTests
 		UIManager.Instance.CloseSubUI();
 		Frames.Step( 0.1f );
 
-		GameObject board = F<GameObject>( new GameObject( "Leaderboard" ).AddComponent<uLeaderboard>(), "gameObj_" );
+		GameObject board = Get<GameObject>( new GameObject( "Leaderboard" ).AddComponent<uLeaderboard>(), "gameObj_" );
 		board.SetActive( false );
 		w.OnBtnClose();
 		Frames.Step( 0.1f );
@@ -180,16 +175,16 @@ public class FriendTests
 		uPopupInviteFBFriend p = uPopupInviteFBFriend.Ins;
 		Assert.Equal( (new Vector3( 134, 0, 0 ), new Vector3( -146, -60, 0 )), (Rows<uInviteItem>()[1].transform.localPosition, Rows<uInviteItem>()[2].transform.localPosition) );
 
-		F<UIInput>( p, "SearchFriend" ).value = "j";
+		Get<UIInput>( p, "SearchFriend" ).value = "j";
 		p.OnClick_Search();
 		Assert.Equal( new[] { "Ivy Jones", "Jon Kerr" }, Names<uInviteItem>() );
 		Rows<uInviteItem>()[1].OnClick();
-		Assert.Equal( "Select all 1/50", F<UILabel>( p, "Label_Count" ).text );
+		Assert.Equal( "Select all 1/50", Get<UILabel>( p, "Label_Count" ).text );
 
 		p.OnClick_Invite();
 		Assert.Equal( new[] { "Gus Hale", "Ivy Jones", "Kim Lowe", "Leo Mann" }, Names<uInviteItem>() );
 
-		F<UIScrollView>( p, "ScrollView" ).verticalScrollBar.value = 0.95f;
+		Get<UIScrollView>( p, "ScrollView" ).verticalScrollBar.value = 0.95f;
 		p.ChangeScroll();
 		Assert.Equal( "Mia Nash", Names<uInviteItem>().Last() );
 	}
@@ -209,12 +204,12 @@ public class FriendTests
 
 		p.OnClick_AllCheck();
 		rows[55].OnClick();
-		Assert.Equal( (new string( '1', 50 ) + new string( '0', 10 ), false, "Select all 50/50"), (checks(), p.CheckCount(), F<UILabel>( p, "Label_Count" ).text) );
+		Assert.Equal( (new string( '1', 50 ) + new string( '0', 10 ), false, "Select all 50/50"), (checks(), p.CheckCount(), Get<UILabel>( p, "Label_Count" ).text) );
 
 		rows[0].OnClick();
-		Assert.Equal( (false, true, "Select all 49/50"), (F<GameObject>( p, "goAllCheck" ).activeSelf, p.CheckCount(), F<UILabel>( p, "Label_Count" ).text) );
+		Assert.Equal( (false, true, "Select all 49/50"), (Get<GameObject>( p, "goAllCheck" ).activeSelf, p.CheckCount(), Get<UILabel>( p, "Label_Count" ).text) );
 		p.OnClick_AllCheck();
 		p.OnClick_AllCheck();
-		Assert.Equal( (new string( '0', 60 ), "Select all 0/50"), (checks(), F<UILabel>( p, "Label_Count" ).text) );
+		Assert.Equal( (new string( '0', 60 ), "Select all 0/50"), (checks(), Get<UILabel>( p, "Label_Count" ).text) );
 	}
 }

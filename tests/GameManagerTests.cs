@@ -40,11 +40,6 @@ public class GameManagerTests : IDisposable
 		DateClass.Offset = TimeSpan.Zero;
 	}
 
-	static void Set(object _target, string _field, object _value)
-	{
-		_target.GetType().GetField(_field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(_target, _value);
-	}
-
 	static void StepUntil(Func<bool> _done)
 	{
 		for (int i = 0; i < 500 && !_done(); ++i)
@@ -67,7 +62,7 @@ public class GameManagerTests : IDisposable
 		IOSNotificationController.OnLocalNotificationReceived = null;
 		IOSNativeUtility.OnLocaleLoaded = null;
 		DateClass.Offset = noon_ - DateTime.Now;
-		typeof(CrossPlatformInputManager).GetField("clickEvents_", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new System.Collections.Generic.Dictionary<string, Action>());
+		Scene.ClearBackKeyHooks();
 		UIManagerTests.Manager(_subs.Select(t => UIManagerTests.Prefab<UIManagerTests.TestSub>(s => s.type_ = t)).Append(UIManagerTests.Prefab<UIManagerTests.TestMain>()).ToArray());
 		new GameObject("ExitMenu").AddComponent<uExitMenu>();
 		new GameObject("Wating").AddComponent<uWating>();
@@ -104,7 +99,7 @@ public class GameManagerTests : IDisposable
 	public void BootSetsUpTheGame(GraphicsDeviceType _device, string _culture, bool _init, bool _skip, bool _high, eNationType _nation, int _tutorial)
 	{
 		SystemInfo.graphicsDeviceType = _device;
-		GameManager gm = Boot(_culture, _gm => { Set(_gm, "InitTutorial_", _init); Set(_gm, "SkipTutorial_", _skip); });
+		GameManager gm = Boot(_culture, _gm => { Scene.Set(_gm, "InitTutorial_", _init); Scene.Set(_gm, "SkipTutorial_", _skip); });
 
 		Assert.Same(gm, GameManager.Instance);
 		Assert.Equal((_high, true, _nation), (gm.IsGameQuality(eGameQuality.HIGH), gm.IsGameQuality(eGameQuality.LOW), gm.myNation));
@@ -316,9 +311,9 @@ public class GameManagerTests : IDisposable
 		GameObject go = new GameObject("GoogleAnalyticsManager");
 		go.SetActive(false);
 		GoogleAnalyticsManager manager = go.AddComponent<GoogleAnalyticsManager>();
-		Set(manager, "m_GoogleAnalytics", prefab);
+		Scene.Set(manager, "m_GoogleAnalytics", prefab);
 		go.SetActive(true);
-		GoogleAnalyticsV4 ga = (GoogleAnalyticsV4)typeof(GoogleAnalyticsManager).GetField("m_GA", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(manager);
+		GoogleAnalyticsV4 ga = Scene.Get<GoogleAnalyticsV4>(manager, "m_GA");
 
 		manager.LogEvent("Game", "Car", "Blaze", 1);
 		Assert.Equal((true, "Game/Car/Blaze/1"), (ga.IsSessionActive, ga.LastEvent));

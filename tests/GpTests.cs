@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
+using static Scene;
 using MyData.Data;
 using Revolt3;
 using Revolt3.Car;
@@ -25,20 +25,11 @@ public class GpTests
 		DataManager.SetMyLanguage( SystemLanguage.English );
 		gp_.IGPInfo_ = new GPMgr.GPInfo();
 		gp_.WGPInfo_ = new GPMgr.GPInfo();
-		GameObject rewards = UIManager.Instance.screens_.Find( s => s.GetComponent<uPopupMode_Rewards>() != null );
+		GameObject rewards = Screen<uPopupMode_Rewards>();
 		rewards.AddComponent<UIPanel>().depth = 4;
-		Field( rewards.GetComponent<uPopupMode_Rewards>(), "prefab_" ).SetValue( rewards.GetComponent<uPopupMode_Rewards>(), UIManagerTests.Prefab<uRewardItem>() );
+		Set( rewards.GetComponent<uPopupMode_Rewards>(), "prefab_", UIManagerTests.Prefab<uRewardItem>() );
 	}
 
-	static FieldInfo Field( object _owner, string _name )
-	{
-		return _owner.GetType().GetField( _name, BindingFlags.NonPublic | BindingFlags.Instance );
-	}
-
-	static T Get<T>( object _owner, string _name )
-	{
-		return (T)Field( _owner, _name ).GetValue( _owner );
-	}
 
 	static string Text( Component _popup, string _widget, string _label = null )
 	{

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
+using static Scene;
 using MyData.Data;
 using Revolt3;
 using Revolt3.Car;
@@ -14,16 +14,6 @@ using Xunit;
 
 public class LobbyTests
 {
-	static T Get<T>(object _target, string _field)
-	{
-		return (T)_target.GetType().GetField(_field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_target);
-	}
-
-	static void Set(object _target, string _field, object _value)
-	{
-		_target.GetType().GetField(_field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(_target, _value);
-	}
-
 	static string Text(object _target, string _field)
 	{
 		return Get<UILabel>(_target, _field).text;

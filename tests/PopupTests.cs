@@ -1,5 +1,5 @@
 using System.Linq;
-using System.Reflection;
+using static Scene;
 using MyData.Data;
 using Revolt3;
 using Revolt3.UI.Multi;
@@ -16,21 +16,6 @@ public class PopupTests
 		public int resets_;
 
 		public override void ResetControl() { ++resets_; }
-	}
-
-	static GameObject Screen<T>()
-	{
-		return UIManager.Instance.screens_.Find( s => s.GetComponent<T>() != null );
-	}
-
-	static T Get<T>( object _target, string _field )
-	{
-		return (T)_target.GetType().GetField( _field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic ).GetValue( _target );
-	}
-
-	static void Set( object _target, string _field, object _value )
-	{
-		_target.GetType().GetField( _field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic ).SetValue( _target, _value );
 	}
 
 	static T Open<T>( eSubUI _type, UIValueBase _value = null ) where T : SubUIBase

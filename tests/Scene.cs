@@ -1,7 +1,10 @@
 using System;
 using System.Globalization;
+using System.Reflection;
 using Facebook.Unity;
 using Revolt3;
+using Revolt3.Library.Input;
+using UISystem;
 using UnityEngine;
 
 /// <summary>
@@ -24,6 +27,41 @@ public static class Scene
 		Frames.Step( 0.1f );
 		Frames.Step( 0.1f );
 		return game;
+	}
+
+	/// <summary>
+	/// The screen object UIManager was given for a screen class.
+	/// </summary>
+	public static GameObject Screen<T>()
+	{
+		return UIManager.Instance.screens_.Find( s => s.GetComponent<T>() != null );
+	}
+
+	/// <summary>
+	/// A serialized field as the scene wires it.
+	/// </summary>
+	public static T Get<T>( object _target, string _field )
+	{
+		return (T)Field( _target, _field ).GetValue( _target );
+	}
+
+	public static void Set( object _target, string _field, object _value )
+	{
+		Field( _target, _field ).SetValue( _target, _value );
+	}
+
+	static FieldInfo Field( object _target, string _field )
+	{
+		return _target.GetType().GetField( _field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic );
+	}
+
+	/// <summary>
+	/// Drops back-key hooks left by earlier scenes: GameManager.OnDestroy keeps its hook when no
+	/// UIManager is left or a loading screen is up.
+	/// </summary>
+	public static void ClearBackKeyHooks()
+	{
+		((System.Collections.IDictionary)typeof(CrossPlatformInputManager).GetField( "clickEvents_", BindingFlags.Static | BindingFlags.NonPublic ).GetValue( null )).Clear();
 	}
 
 	/// <summary>

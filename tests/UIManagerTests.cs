@@ -99,8 +99,7 @@ public class UIManagerTests
 	public void BackKeyGoesToExitMenuSpinnerSubThenMainUI()
 	{
 		Frames.Reset();
-		// GameManager.OnDestroy returns before removing its back-key hook when no UIManager exists, as in other tests' scenes.
-		((System.Collections.IDictionary)typeof(CrossPlatformInputManager).GetField( "clickEvents_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static ).GetValue( null )).Clear();
+		Scene.ClearBackKeyHooks();
 		System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo( "en-GB" );
 		new GameObject( "UserData" ) { tag = Constants.Tag.UserData }.AddComponent<Revolt3.User.Data>();
 		new GameObject( "GameManager" ).AddComponent<GameManager>();
