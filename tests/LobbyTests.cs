@@ -215,7 +215,7 @@ public class LobbyTests
 	public void FriendViewPlacesTheBubbleOpensStatsAndConfirmsUnfriend()
 	{
 		Boot(0, "");
-		Data.Instance.FriendList.Add(new Data.Friend { DescInfo_ = new Data.DescInfo { nickname = "Comet" } });
+		Data.Instance.FriendList.Add(new Data.Friend("Comet"));
 		uFriendView view = Add<uFriendView>();
 		Transform bubble = Get<Transform>(view, "trans_");
 		view.Open(false, 0);

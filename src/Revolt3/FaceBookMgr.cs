@@ -45,10 +45,7 @@ namespace Revolt3
 				{
 					foreach (Dictionary<string, object> l_Item in ReadPage(_result, ref friendAfter_, ref friendEnd_))
 					{
-						Data.Friend l_Friend = new Data.Friend();
-						l_Friend.DescInfo_ = new Data.DescInfo();
-						l_Friend.DescInfo_.nickname = (string)l_Item["name"];
-						Data.Instance.FriendList.Add(l_Friend);
+						Data.Instance.FriendList.Add(new Data.Friend((string)l_Item["name"]));
 					}
 				}
 				Answer(_result, _callback);

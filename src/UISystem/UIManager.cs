@@ -199,7 +199,8 @@ namespace UISystem
 
 		public eSubUI GetCurSubUIType()
 		{
-			return subUIs_.Count > 0 ? subUIs_[subUIs_.Count - 1].GetUIType() : eSubUI.None;
+			SubUIBase ui = GetCurSubUI();
+			return ui != null ? ui.GetUIType() : eSubUI.None;
 		}
 
 		IEnumerator Open(SubUIBase _ui, UIValueBase _value)

@@ -18,6 +18,12 @@ namespace Revolt3.User
 		public class Friend
 		{
 			public DescInfo DescInfo_;
+
+			public Friend(string _nickname)
+			{
+				DescInfo_ = new DescInfo();
+				DescInfo_.nickname = _nickname;
+			}
 		}
 
 		public class InviteFBFriend
@@ -150,10 +156,7 @@ namespace Revolt3.User
 			List<Friend> l_List = new List<Friend>();
 			foreach (JSONValue l_Value in _array)
 			{
-				Friend l_Friend = new Friend();
-				l_Friend.DescInfo_ = new DescInfo();
-				l_Friend.DescInfo_.nickname = l_Value.Obj.GetString("nickname");
-				l_List.Add(l_Friend);
+				l_List.Add(new Friend(l_Value.Obj.GetString("nickname")));
 			}
 			return l_List;
 		}
