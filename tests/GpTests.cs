@@ -4,7 +4,6 @@ using System.Linq;
 using static Scene;
 using MyData.Data;
 using Revolt3;
-using Revolt3.Car;
 using Revolt3.Library;
 using Revolt3.Mode;
 using Revolt3.UI.Ranking;
@@ -123,7 +122,6 @@ public class GpTests
 	public void WgpShowsItsTrackRefreshesOnReopenAndStartsARace()
 	{
 		Tickets( eTicketType.Ticket, 3, 3 );
-		game_.UserData.SelectedCarTableData = new CarTableData( new CarParts { jointid = 3, operationLevel = 101, controlLevel = 201, tireLevel = 301, upgradeLevel = 1 } );
 		uPopupMode_Wgp wgp = OpenWgp( eCarRankType.B );
 		Assert.Equal( ("1. City Circuit", "Desc" + gp_.WGPInfo_.TrackID, "5", true), (Text( wgp, "labValueNo_" ), Text( wgp, "trackInfo_", "labTrack_" ), Text( wgp, "trackInfo_", "labLap_" ), BigTicket( 1 )) );
 

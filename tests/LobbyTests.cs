@@ -36,18 +36,17 @@ public class LobbyTests
 	}
 
 	/// <summary>
-	/// Boots with player "device-1" holding the coins and items ("id:count,...") given, driving car joint 3 with the operation part flags given.
+	/// Boots with player "device-1" holding the coins and items ("id:count,...") given, driving the server's car (joint 3) with the operation part flags given.
 	/// </summary>
 	static CarTableData Boot(int _coin, string _items, string _flags = "0000")
 	{
 		GameServer.Player player = Scene.Server.Players[0];
 		player.Coin = _coin;
 		player.Items = _items.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(s => s.Split(':')).ToDictionary(p => int.Parse(p[0]), p => int.Parse(p[1]));
+		player.Car.OperationStep = _flags.Select(c => c - '0').ToArray();
 		Scene.Boot();
 		DataManager.SetMyLanguage(SystemLanguage.English);
-		CarParts parts = new CarParts { jointid = 3, operationLevel = 101, controlLevel = 201, tireLevel = 301, upgradeLevel = 1 };
-		parts.operationStep = _flags.Select(c => c - '0').ToArray();
-		return Data.Instance.SelectedCarTableData = new CarTableData(parts);
+		return Data.Instance.SelectedCarTableData;
 	}
 
 	static string[] Icons(uBottomBar _bar)
@@ -113,7 +112,8 @@ public class LobbyTests
 	[Fact]
 	public void CarInfoWaitsForTheLobbyCarThenShowsTheSelectedCar()
 	{
-		CarTableData data = Boot(0, "");
+		CarTableData data = Boot(0, "", "1100");
+		Assert.Equal(new[] { 1, 1, 0, 0 }, data.Parts.operationStep);
 		uCarInfo info = Add<uCarInfo>();
 		uCarStateItem[] items = Enumerable.Range(0, 5).Select(i => Add<uCarStateItem>()).ToArray();
 		for (int i = 0; i < items.Length; ++i)

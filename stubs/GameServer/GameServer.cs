@@ -29,6 +29,12 @@ namespace GameServer
 		}
 	}
 
+	public class Car
+	{
+		public int JointID = 3, OperationLevel = 101, ControlLevel = 201, TireLevel = 301, UpgradeLevel = 1, DecalSlot;
+		public int[] OperationStep = new int[4], ControlStep = new int[4], TireStep = new int[4];
+	}
+
 	public class Player
 	{
 		public string ID, Device, Nickname, GcmToken;
@@ -40,6 +46,7 @@ namespace GameServer
 		public Dictionary<string, Ticket> Tickets = new Dictionary<string, Ticket>();
 		public Dictionary<string, int> Rewards = new Dictionary<string, int>();
 		public Dictionary<string, string> Payments = new Dictionary<string, string>();
+		public Car Car = new Car();
 	}
 
 	public class GrandPrix
@@ -231,6 +238,14 @@ namespace GameServer
 			return l_Array;
 		}
 
+		private static JSONArray Numbers(int[] _values)
+		{
+			JSONArray l_Array = new JSONArray();
+			foreach (int l_Value in _values)
+				l_Array.Add(l_Value);
+			return l_Array;
+		}
+
 		private static JSONObject UserReply(Player _player, DateTime _now)
 		{
 			JSONObject l_Free = new JSONObject();
@@ -253,6 +268,17 @@ namespace GameServer
 			}
 			l_User.Add("items", l_Items);
 			l_User.Add("exclusiveItem", l_Free);
+			JSONObject l_Car = new JSONObject();
+			l_Car.Add("jointId", _player.Car.JointID);
+			l_Car.Add("operationLevel", _player.Car.OperationLevel);
+			l_Car.Add("controlLevel", _player.Car.ControlLevel);
+			l_Car.Add("tireLevel", _player.Car.TireLevel);
+			l_Car.Add("upgradeLevel", _player.Car.UpgradeLevel);
+			l_Car.Add("operationStep", Numbers(_player.Car.OperationStep));
+			l_Car.Add("controlStep", Numbers(_player.Car.ControlStep));
+			l_Car.Add("tireStep", Numbers(_player.Car.TireStep));
+			l_Car.Add("decalSlot", _player.Car.DecalSlot);
+			l_User.Add("car", l_Car);
 			JSONObject l_Battery = new JSONObject();
 			foreach (KeyValuePair<string, Ticket> l_Pair in _player.Tickets)
 			{

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using Boomlagoon.JSON;
 using MyData.Data;
 using Revolt3.Car;
@@ -122,6 +123,24 @@ namespace Revolt3.User
 			exclusiveItemInfo_.premiumCount_ = (int)l_Free.GetNumber("premiumCount");
 			exclusiveItemInfo_.refreshTime_Standard_ = DateTime.Parse(l_Free.GetString("standardRefreshTime"), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
 			exclusiveItemInfo_.refreshTine_Premium_ = DateTime.Parse(l_Free.GetString("premiumRefreshTime"), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
+
+			JSONObject l_Car = l_User.GetObject("car");
+			CarParts l_Parts = new CarParts();
+			l_Parts.jointid = (int)l_Car.GetNumber("jointId");
+			l_Parts.operationLevel = (int)l_Car.GetNumber("operationLevel");
+			l_Parts.controlLevel = (int)l_Car.GetNumber("controlLevel");
+			l_Parts.tireLevel = (int)l_Car.GetNumber("tireLevel");
+			l_Parts.upgradeLevel = (int)l_Car.GetNumber("upgradeLevel");
+			l_Parts.operationStep = ReadSteps(l_Car.GetArray("operationStep"));
+			l_Parts.controlStep = ReadSteps(l_Car.GetArray("controlStep"));
+			l_Parts.tireStep = ReadSteps(l_Car.GetArray("tireStep"));
+			l_Parts.decalSlot = (int)l_Car.GetNumber("decalSlot");
+			SelectedCarTableData = new CarTableData(l_Parts);
+		}
+
+		static int[] ReadSteps(JSONArray _array)
+		{
+			return _array.Select(_value => (int)_value.Number).ToArray();
 		}
 
 		public void FromJsonObjectBattery(JSONObject _json)
