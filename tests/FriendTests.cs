@@ -140,16 +140,16 @@ public class FriendTests
 		view.verticalScrollBar.value = 0.95f;
 		w.ChangeScroll();
 		w.ChangeScroll();
-		Assert.Equal( 7, game_.UserData.FriendList.Count );
 		Frames.Step( 0.15f );
-		Assert.Equal( (7, true, 0.95f), (Rows<uItem>().Length, view.enabled, view.verticalScrollBar.value) );
+		Assert.Equal( (7, 2, true), (game_.UserData.FriendList.Count, Rows<uItem>().Length, uWating.Instance.activeSelf) );
+		Frames.Step( 0.4f );
+		Assert.Equal( (7, true, 0.95f, false), (Rows<uItem>().Length, view.enabled, view.verticalScrollBar.value, uWating.Instance.activeSelf) );
 		Assert.Equal( new Vector3( 0, -330, 0 ), Rows<uItem>()[6].transform.localPosition );
 
-		Frames.Step( 0.4f );
 		w.ChangeScroll();
 		Frames.Step( 0.15f );
+		Frames.Step( 0.4f );
 		Assert.Equal( "Fay Grant", Names<uItem>().Last() );
-		Frames.Step( 0.5f );
 		w.ChangeScroll();
 		Assert.False( uWating.Instance.activeSelf );
 
@@ -182,11 +182,14 @@ public class FriendTests
 		Assert.Equal( "Select all 1/50", Get<UILabel>( p, "Label_Count" ).text );
 
 		p.OnClick_Invite();
+		Frames.Step( 0.1f );
 		Assert.Equal( new[] { "Gus Hale", "Ivy Jones", "Kim Lowe", "Leo Mann" }, Names<uInviteItem>() );
 
 		Get<UIScrollView>( p, "ScrollView" ).verticalScrollBar.value = 0.95f;
 		p.ChangeScroll();
-		Assert.Equal( "Mia Nash", Names<uInviteItem>().Last() );
+		Assert.True( uWating.Instance.activeSelf );
+		Frames.Step( 0.1f );
+		Assert.Equal( ("Mia Nash", false), (Names<uInviteItem>().Last(), uWating.Instance.activeSelf) );
 	}
 
 	[Fact]

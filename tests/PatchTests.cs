@@ -117,6 +117,7 @@ public class PatchTests : IDisposable
 		FB.Canvas.TestPaymentId = payment;
 		FBPayments.BuyGems( 3, "payload", _r => result = _r );
 		Frames.Step( 0.1f );
+		Frames.Step( 0.1f );
 		Assert.Equal( (0, "GemShop:3"), (result, Scene.Server.Players[0].Payments[payment]) );
 	}
 

@@ -1,4 +1,4 @@
-// Stand-in for the Facebook SDK for Unity (Facebook.Unity): sign-in state the host sets, logout, the Graph API's friend lists over a few made-up friends (paged) and app requests; billing answers unpaid unless a test sets FB.Canvas.TestPaymentId.
+// Stand-in for the Facebook SDK for Unity (Facebook.Unity): sign-in state the host sets, logout, the Graph API's friend lists over a few made-up friends (paged) and app requests; billing answers unpaid unless a test sets FB.Canvas.TestPaymentId. Callbacks answer on the next frame, as the SDK's do.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -101,7 +101,7 @@ namespace Facebook.Unity
 				l_Result = new GraphResult(null, new Dictionary<string, object> { { "data", l_Data.GetRange(l_After, l_End - l_After) }, { "paging", l_Paging } });
 			}
 			if (callback != null)
-				callback(l_Result);
+				Frames.s_later.Add(() => callback(l_Result));
 		}
 
 		public static void AppRequest(string message, IEnumerable<string> to = null, IEnumerable<object> filters = null, IEnumerable<string> excludeIds = null, int? maxRecipients = null, string data = "", string title = "", FacebookDelegate<IAppRequestResult> callback = null)
@@ -111,7 +111,7 @@ namespace Facebook.Unity
 				? new GraphResult(null, new Dictionary<string, object> { { "request", (++s_requests).ToString() }, { "to", to.ToList() } })
 				: new GraphResult("not logged in", new Dictionary<string, object>());
 			if (callback != null)
-				callback(l_Result);
+				Frames.s_later.Add(() => callback(l_Result));
 		}
 
 		public static void LogOut()
@@ -140,7 +140,7 @@ namespace Facebook.Unity
 				}
 
 				if (callback != null)
-					callback(l_Result);
+					Frames.s_later.Add(() => callback(l_Result));
 			}
 		}
 	}

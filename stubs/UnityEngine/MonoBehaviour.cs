@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's Behaviour, MonoBehaviour (coroutines, Invoke), yield instructions and Time, with Frames: the host's runner that plays the engine's frames.
+// Stand-in for the Unity engine's Behaviour, MonoBehaviour (coroutines, Invoke), yield instructions and Time, with Frames: the host's runner that plays the engine's frames and hands on plugins' answers on the next frame.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -190,12 +190,19 @@ namespace UnityEngine
 	public static class Frames
 	{
 		internal static int s_frame;
+		internal static readonly List<System.Action> s_later = new List<System.Action>();
 
 		public static void Step(float seconds)
 		{
 			++s_frame;
 			Time.s_now += seconds;
 			Time.deltaTime = seconds * Time.timeScale;
+			System.Action[] later = s_later.ToArray();
+			s_later.Clear();
+			foreach (System.Action action in later)
+			{
+				action();
+			}
 			MonoBehaviour[] behaviours = GameObject.s_scene.ToArray().SelectMany(go => go.m_components.OfType<MonoBehaviour>()).ToArray();
 			foreach (MonoBehaviour b in behaviours)
 			{
@@ -241,6 +248,7 @@ namespace UnityEngine
 				GameObject.s_scene.Clear();
 				Coroutine.s_running.Clear();
 				MonoBehaviour.s_invokes.Clear();
+				s_later.Clear();
 				PlayerPrefs.s_ints.Clear();
 				Application.quitRequested = false;
 				Time.timeScale = 1f;
