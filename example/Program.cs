@@ -8,8 +8,11 @@ using AssetBundles;
 using MyData.Data;
 using Revolt3;
 using Revolt3.Cameras;
+using Revolt3.UI.Multi;
 using Revolt3.User;
 using UISystem;
+using UISystem.Friend;
+using UISystem.Mode;
 using UnityEngine;
 
 /// <summary>
@@ -58,7 +61,7 @@ public static class Program
 		GameObject l_Object = new GameObject("PatchManager");
 		l_Object.SetActive(false);
 		PatchManager l_Patch = l_Object.AddComponent<PatchManager>();
-		typeof(PatchManager).GetField("PatchUrl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(l_Patch, "file://" + _cdnFolder);
+		Field(l_Patch, "PatchUrl").SetValue(l_Patch, "file://" + _cdnFolder);
 		l_Object.SetActive(true);
 		return l_Patch;
 	}
@@ -96,8 +99,9 @@ public static class Program
 
 	/// <summary>
 	/// The start scene's objects: user data, NetworkManager on "device-1" at the server, UIManager
-	/// given one object per screen class the game holds (and the extra screen classes), the
-	/// managers, then GameManager.
+	/// on the UI root's panel, given one object per screen class the game holds (and the extra
+	/// screen classes) with the pooled lists' first rows and the row prefabs, the managers, then
+	/// GameManager.
 	/// </summary>
 	public static GameManager BuildScene(string _url, params Type[] _extraScreens)
 	{
@@ -111,6 +115,7 @@ public static class Program
 
 		GameObject l_UI = new GameObject("UIManager");
 		l_UI.SetActive(false);
+		l_UI.AddComponent<UIPanel>();
 		UIManager l_Manager = l_UI.AddComponent<UIManager>();
 		foreach (Type l_Type in typeof(UIManager).Assembly.GetTypes().Where(t => !t.IsAbstract && (t.IsSubclassOf(typeof(SubUIBase)) || t.IsSubclassOf(typeof(MainUIBase)))).Concat(_extraScreens))
 		{
@@ -119,6 +124,10 @@ public static class Program
 			l_Screen.AddComponent(l_Type);
 			l_Manager.screens_.Add(l_Screen);
 		}
+		FirstRow<uPopupFriend, uItem>(l_Manager, "ScrollView");
+		FirstRow<uPopupInviteFBFriend, uInviteItem>(l_Manager, "Trans_Parent");
+		RowPrefab<uMultiSeasonRewardMain, RewardSeasonItem>(l_Manager, "Prefab");
+		RowPrefab<uPopupMode_Rewards, uRewardItem>(l_Manager, "prefab_");
 		l_UI.SetActive(true);
 		new GameObject("ExitMenu").AddComponent<uExitMenu>();
 		new GameObject("Wating").AddComponent<uWating>();
@@ -129,5 +138,33 @@ public static class Program
 		new GameObject("ResourceManager").AddComponent<ResourceManager>();
 		new GameObject("FaceBookMgr").AddComponent<FaceBookMgr>();
 		return new GameObject("GameManager").AddComponent<GameManager>();
+	}
+
+	/// <summary>
+	/// A pooled list's first row, under the rows' parent in the window's screen.
+	/// </summary>
+	static void FirstRow<TWindow, TRow>(UIManager _manager, string _parent) where TWindow : Component where TRow : Component
+	{
+		TWindow l_Window = _manager.screens_.Select(s => s.GetComponent<TWindow>()).First(w => w != null);
+		GameObject l_Row = new GameObject("Item");
+		l_Row.transform.parent = ((Component)Field(l_Window, _parent).GetValue(l_Window)).transform;
+		((List<TRow>)Field(l_Window, "list").GetValue(l_Window)).Add(l_Row.AddComponent<TRow>());
+	}
+
+	/// <summary>
+	/// A row prefab carrying its script, set in the window's screen.
+	/// </summary>
+	static void RowPrefab<TWindow, TRow>(UIManager _manager, string _field) where TWindow : Component where TRow : Component
+	{
+		TWindow l_Window = _manager.screens_.Select(s => s.GetComponent<TWindow>()).First(w => w != null);
+		GameObject l_Row = new GameObject(typeof(TRow).Name);
+		l_Row.SetActive(false);
+		l_Row.AddComponent<TRow>();
+		Field(l_Window, _field).SetValue(l_Window, l_Row);
+	}
+
+	static FieldInfo Field(object _target, string _name)
+	{
+		return _target.GetType().GetField(_name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 	}
 }

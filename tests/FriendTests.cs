@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using Facebook.Unity;
 using Revolt3;
@@ -13,24 +12,6 @@ using static Scene;
 public class FriendTests
 {
 	readonly GameManager game_ = Scene.Boot();
-
-	public FriendTests()
-	{
-		Window<uPopupFriend, uItem>( "ScrollView" );
-		Window<uPopupInviteFBFriend, uInviteItem>( "Trans_Parent" );
-	}
-
-	/// <summary>
-	/// Gives the window's screen what the scene gives it: a panel, and one row under the rows' parent in the pooled list.
-	/// </summary>
-	static void Window<TWin, TRow>( string _parent ) where TWin : SubUIBase where TRow : Component
-	{
-		TWin w = Screen<TWin>().GetComponent<TWin>();
-		w.gameObject.AddComponent<UIPanel>();
-		GameObject row = new GameObject( "Item" );
-		row.transform.parent = Get<Component>( w, _parent ).transform;
-		Get<List<TRow>>( w, "list" ).Add( row.AddComponent<TRow>() );
-	}
 
 	static TRow[] Rows<TRow>() where TRow : Component
 	{
@@ -65,6 +46,7 @@ public class FriendTests
 		Assert.Equal( new[] { "Comet", "Drift" }, Names<uItem>() );
 		Assert.Equal( -55f, Rows<uItem>()[1].transform.localPosition.y );
 		Assert.Equal( ("Friends 2/50", (false, false, false), false), (Get<UILabel>( w, "TotalCount" ).text, Buttons( w ), Get<UIScrollView>( w, "ScrollView" ).enabled) );
+		Assert.Equal( (1, 2), (Get<UIPanel>( w, "Panel_ScrollView" ).depth, Get<UIPanel>( w, "Panel_ArrowBar" ).depth) );
 
 		tabs[2].OnClick();
 		Assert.Equal( new[] { "Echo" }, Names<uItem>() );

@@ -24,9 +24,6 @@ public class GpTests
 		DataManager.SetMyLanguage( SystemLanguage.English );
 		gp_.IGPInfo_ = new GPMgr.GPInfo();
 		gp_.WGPInfo_ = new GPMgr.GPInfo();
-		GameObject rewards = Screen<uPopupMode_Rewards>();
-		rewards.AddComponent<UIPanel>().depth = 4;
-		Set( rewards.GetComponent<uPopupMode_Rewards>(), "prefab_", UIManagerTests.Prefab<uRewardItem>() );
 	}
 
 
@@ -192,7 +189,7 @@ public class GpTests
 			uPopupMode_Rewards rewards = (uPopupMode_Rewards)UIManager.Instance.GetCurSubUI();
 			Assert.Equal( daily ? "1 5" : "3", string.Join( " ", rewards.items_.Select( i => Text( i, "labID_" ) ) ) );
 			Assert.Equal( daily ? new[] { 0f, -68f } : new[] { 0f }, rewards.items_.Select( i => i.transform.localPosition.y ) );
-			Assert.Equal( (daily, !daily, 5), (Get<UILabel>( rewards, "labTitle_DailyPos_" ).gameObject.activeSelf, Get<UILabel>( rewards, "labTitle_RaceEnds_" ).gameObject.activeSelf, Get<UIPanel>( rewards, "panelScroll_" ).depth) );
+			Assert.Equal( (daily, !daily, 1), (Get<UILabel>( rewards, "labTitle_DailyPos_" ).gameObject.activeSelf, Get<UILabel>( rewards, "labTitle_RaceEnds_" ).gameObject.activeSelf, Get<UIPanel>( rewards, "panelScroll_" ).depth) );
 			UIManager.Instance.CloseSubUI();
 			Step( 1 );
 		}

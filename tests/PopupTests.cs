@@ -2,7 +2,6 @@ using System.Linq;
 using static Scene;
 using MyData.Data;
 using Revolt3;
-using Revolt3.UI.Multi;
 using UISystem;
 using UnityEngine;
 using Xunit;
@@ -97,9 +96,8 @@ public class PopupTests
 	[Fact]
 	public void ProfileDepthsNicknameSaveAndYesNoValues()
 	{
-		Screen<uPopupMyInfo>().AddComponent<UIPanel>().depth = 10;
 		uPopupMyInfo info = Open<uPopupMyInfo>( eSubUI.SU_POPUP_MYINFO );
-		Assert.Equal( new[] { 10, 11, 12 }, info.GetComponentsInChildren<UIPanel>( true ).Select( p => p.depth ) );
+		Assert.Equal( new[] { 1, 2 }, info.GetComponentsInChildren<UIPanel>( true ).Select( p => p.depth ) );
 
 		uPopupNameSetting name = Open<uPopupNameSetting>( eSubUI.SU_POPUP_NAMESETTING );
 		GameObject save = Get<GameObject>( name, "objSaveBtn_" ), cancel = Get<GameObject>( name, "objCancleBtn_" );
@@ -147,17 +145,11 @@ public class PopupTests
 	[Fact]
 	public void SeasonRewardsOneRowPerTableRowRefilledOnReopen()
 	{
-		GameObject row = new GameObject( "Row" );
-		row.SetActive( false );
-		row.AddComponent<RewardSeasonItem>();
-		GameObject screen = Screen<uMultiSeasonRewardMain>();
-		screen.AddComponent<UIPanel>().depth = 4;
-		screen.GetComponent<uMultiSeasonRewardMain>().Prefab = row;
 		uMultiSeasonRewardMain popup = Open<uMultiSeasonRewardMain>( eSubUI.SU_POPUP_MULTI_SEASON_REWARD_LIST );
 		for( int i = 0; i < 4; ++i )
 			Frames.Step( 0.1f );
 		UILabel[] labels = popup.Trans_Parent.GetComponentsInChildren<UILabel>( true );
-		Assert.Equal( 5, popup.Panel_List.depth );
+		Assert.Equal( 1, popup.Panel_List.depth );
 		Assert.Equal( new[] { "1", "2", "3" }, labels.Select( l => l.text ) );
 		Assert.Equal( new[] { 0f, -68f, -136f }, popup.LPList.Select( r => r.transform.localPosition.y ) );
 
