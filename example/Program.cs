@@ -124,10 +124,10 @@ public static class Program
 			l_Screen.AddComponent(l_Type);
 			l_Manager.screens_.Add(l_Screen);
 		}
-		FirstRow<uPopupFriend, uItem>(l_Manager, "ScrollView");
-		FirstRow<uPopupInviteFBFriend, uInviteItem>(l_Manager, "Trans_Parent");
-		RowPrefab<uMultiSeasonRewardMain, RewardSeasonItem>(l_Manager, "Prefab");
-		RowPrefab<uPopupMode_Rewards, uRewardItem>(l_Manager, "prefab_");
+		FirstRow<uItem>(Screen<uPopupFriend>(l_Manager), "ScrollView");
+		FirstRow<uInviteItem>(Screen<uPopupInviteFBFriend>(l_Manager), "Trans_Parent");
+		RowPrefab<RewardSeasonItem>(Screen<uMultiSeasonRewardMain>(l_Manager), "Prefab");
+		RowPrefab<uRewardItem>(Screen<uPopupMode_Rewards>(l_Manager), "prefab_");
 		l_UI.SetActive(true);
 		new GameObject("ExitMenu").AddComponent<uExitMenu>();
 		new GameObject("Wating").AddComponent<uWating>();
@@ -143,27 +143,36 @@ public static class Program
 	/// <summary>
 	/// A pooled list's first row, under the rows' parent in the window's screen.
 	/// </summary>
-	static void FirstRow<TWindow, TRow>(UIManager _manager, string _parent) where TWindow : Component where TRow : Component
+	static void FirstRow<TRow>(Component _window, string _parent) where TRow : Component
 	{
-		TWindow l_Window = _manager.screens_.Select(s => s.GetComponent<TWindow>()).First(w => w != null);
 		GameObject l_Row = new GameObject("Item");
-		l_Row.transform.parent = ((Component)Field(l_Window, _parent).GetValue(l_Window)).transform;
-		((List<TRow>)Field(l_Window, "list").GetValue(l_Window)).Add(l_Row.AddComponent<TRow>());
+		l_Row.transform.parent = ((Component)Field(_window, _parent).GetValue(_window)).transform;
+		((List<TRow>)Field(_window, "list").GetValue(_window)).Add(l_Row.AddComponent<TRow>());
 	}
 
 	/// <summary>
 	/// A row prefab carrying its script, set in the window's screen.
 	/// </summary>
-	static void RowPrefab<TWindow, TRow>(UIManager _manager, string _field) where TWindow : Component where TRow : Component
+	static void RowPrefab<TRow>(Component _window, string _field) where TRow : Component
 	{
-		TWindow l_Window = _manager.screens_.Select(s => s.GetComponent<TWindow>()).First(w => w != null);
 		GameObject l_Row = new GameObject(typeof(TRow).Name);
 		l_Row.SetActive(false);
 		l_Row.AddComponent<TRow>();
-		Field(l_Window, _field).SetValue(l_Window, l_Row);
+		Field(_window, _field).SetValue(_window, l_Row);
 	}
 
-	static FieldInfo Field(object _target, string _name)
+	/// <summary>
+	/// The screen object of a screen class that UIManager was given.
+	/// </summary>
+	public static T Screen<T>(UIManager _manager) where T : Component
+	{
+		return _manager.screens_.Select(s => s.GetComponent<T>()).First(w => w != null);
+	}
+
+	/// <summary>
+	/// A serialized field, public or not, as the scene wires it.
+	/// </summary>
+	public static FieldInfo Field(object _target, string _name)
 	{
 		return _target.GetType().GetField(_name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 	}

@@ -32,9 +32,9 @@ public static class Scene
 	/// <summary>
 	/// The screen object UIManager was given for a screen class.
 	/// </summary>
-	public static GameObject Screen<T>()
+	public static GameObject Screen<T>() where T : Component
 	{
-		return UIManager.Instance.screens_.Find( s => s.GetComponent<T>() != null );
+		return Program.Screen<T>( UIManager.Instance ).gameObject;
 	}
 
 	/// <summary>
@@ -42,17 +42,12 @@ public static class Scene
 	/// </summary>
 	public static T Get<T>( object _target, string _field )
 	{
-		return (T)Field( _target, _field ).GetValue( _target );
+		return (T)Program.Field( _target, _field ).GetValue( _target );
 	}
 
 	public static void Set( object _target, string _field, object _value )
 	{
-		Field( _target, _field ).SetValue( _target, _value );
-	}
-
-	static FieldInfo Field( object _target, string _field )
-	{
-		return _target.GetType().GetField( _field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic );
+		Program.Field( _target, _field ).SetValue( _target, _value );
 	}
 
 	/// <summary>
