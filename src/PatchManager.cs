@@ -308,7 +308,7 @@ public class PatchManager : MonoBehaviour
                 yield return wwwPlatformNameData;
                 if (wwwPlatformNameData.error != null)
                 {
-                    PatchVersionCheckCallback(StatusCode.Fail, wwwPlatformNameData.error);
+                    VersionCheckCallback(StatusCode.Fail, 0, 0, wwwPlatformNameData.error);
                     yield break;
                 }
                 if (wwwPlatformNameData.isDone)
@@ -354,7 +354,7 @@ public class PatchManager : MonoBehaviour
                 foreach (var line in linelist) {
                     if (string.IsNullOrEmpty(line)) continue;
 
-                    string[] stringList = line.Split(seperater);
+                    string[] stringList = line.TrimEnd('\r').Split(seperater);
                     if (stringList.Length == 0) continue;
                     
                     PathInfo info = new PathInfo();
@@ -455,7 +455,7 @@ public class PatchManager : MonoBehaviour
                                 yield return wwwPlatformNameData;
                                 if (wwwPlatformNameData.error != null)
                                 {
-                                    PatchVersionCheckCallback(StatusCode.Fail, wwwPlatformNameData.error);
+                                    VersionCheckCallback(StatusCode.Fail, 0, 0, wwwPlatformNameData.error);
                                     yield break;
                                 }
                                 if (wwwPlatformNameData.isDone)
@@ -481,6 +481,7 @@ public class PatchManager : MonoBehaviour
                                     DataManager.SetMyLanguage((SystemLanguage)PlayerPrefs.GetInt(Revolt3.Constants.PlayerPrefs.MyLanguage, (int)Application.systemLanguage));
                                     
                                     SW_NewVersion.WriteLine(info.Name + "," + info.Hash + "," + info.Size);
+                                    _localPatchInfo[info.Name] = info;
 
                                     isLoadedSQLData = true;
                                 }

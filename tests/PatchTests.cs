@@ -38,11 +38,14 @@ public class PatchTests : IDisposable
 	string Local( string _file ) { return Path.Combine( folder_, _file ); }
 
 	[Theory]
-	[InlineData( "", "list: Success, 2 files, 900 bytes" )]
-	[InlineData( "Data_Tracks.zip,1,300", "list: Success, 1 files, 600 bytes" )]
-	public void ZipModeFetchesTheDatabaseThenUnzipsWhatIsNotYetDownloaded( string _downloaded, string _list )
+	[InlineData( "", null, "list: Success, 2 files, 900 bytes" )]
+	[InlineData( "Data_Tracks.zip,1,300", null, "list: Success, 1 files, 600 bytes" )]
+	[InlineData( "", "Data/Base.zip,600\r\nData/Tracks.zip,300\r\n", "list: Success, 2 files, 900 bytes" )]
+	public void ZipModeFetchesTheDatabaseThenUnzipsWhatIsNotYetDownloaded( string _downloaded, string _zipList, string _list )
 	{
 		File.WriteAllText( Local( "downloaded_version.dat" ), _downloaded );
+		if( _zipList != null )
+			File.WriteAllText( OnCdn( "Zip2_Alpha/ZipList.dat" ), _zipList );
 		PlayerPrefs.SetInt( Constants.PlayerPrefs.MyLanguage, (int)SystemLanguage.Korean );
 
 		List<string> answers = Program.Patch( Program.PatchScene( cdn_ ) );
@@ -65,7 +68,8 @@ public class PatchTests : IDisposable
 		Assert.Equal( ("list: Success, 2 files, 19 bytes", "complete"), (answers[1], answers.Last()) );
 		Assert.Equal( ("Blue Drift\n", "Harbour\n", true, false, false),
 			(File.ReadAllText( Local( "cars.txt" ) ), File.ReadAllText( Local( "Bundles/new.txt" ) ), File.Exists( Local( "SqliteData.db" ) ), File.Exists( Local( "old.txt" ) ), File.Exists( Local( "downloaded_version.dat" ) )) );
-		Assert.Contains( "cars.txt,2,11", File.ReadAllLines( Local( "version.dat" ) ) );
+		string[] version = File.ReadAllLines( Local( "version.dat" ) );
+		Assert.Equal( (true, true), (version.Contains( "cars.txt,2,11" ), version.Contains( "SqliteData.db,2,0" )) );
 	}
 
 	[Theory]
