@@ -93,6 +93,19 @@ public class CarInfoTests
 		Assert.Equal(DataManager.GetRV3_CarFrameTable(1).Mass, car_.rigidbody.mass);
 	}
 
+	[Fact]
+	public void TableWithoutAnUpgradeRowAppliesOnlyTheUnscaledTables()
+	{
+		int notified = 0;
+		car_.OnChangeCarDataTable = _car => ++notified;
+		car_.CarDataTable = new CarTableData(new CarParts { jointid = 3, operationLevel = 101, controlLevel = 201, tireLevel = 301, upgradeLevel = 9 });
+
+		RV3_CarControlTable co = DataManager.GetRV3_CarControlTable(1);
+		RV3_CarTireTable ti = DataManager.GetRV3_CarTireTable(2);
+		Assert.Equal((1, 3, co.WheelSuspensionDistance, ti.WheelMass, ti.DriftLimitSpeed),
+			(notified, car_.CarTableID, car_.Wheels[3].suspensionDistance, car_.Wheels[3].mass, car_.Drift.LimitSpeed));
+	}
+
 	[Theory]
 	[InlineData(0f, true, 4f)]
 	[InlineData(0.09f, true, 4f)]

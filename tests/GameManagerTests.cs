@@ -96,6 +96,7 @@ public class GameManagerTests : IDisposable
 	[InlineData(GraphicsDeviceType.OpenGLES2, "de-DE", false, true, false, eNationType.DEU, 1)]
 	[InlineData(GraphicsDeviceType.Metal, "en-US", true, true, true, eNationType.USA, 0)]
 	[InlineData(GraphicsDeviceType.Vulkan, "en-GB", false, false, true, eNationType.GBR, -1)]
+	[InlineData(GraphicsDeviceType.Vulkan, "nl-NL", false, false, true, eNationType.GBR, -1)]
 	public void BootSetsUpTheGame(GraphicsDeviceType _device, string _culture, bool _init, bool _skip, bool _high, eNationType _nation, int _tutorial)
 	{
 		SystemInfo.graphicsDeviceType = _device;

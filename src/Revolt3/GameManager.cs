@@ -223,9 +223,10 @@ namespace Revolt3
 
 					string countryCode = aj_LocaleObject.Call<string>("getISO3Country");
 					Debug.Log("Select Nation : " + countryCode);
-					// Enum.Parse throws when the ISO3 country code has no matching eNationType
-					// member, which would abort the rest of Awake.
-					myNation = (eNationType)Enum.Parse(typeof(eNationType), countryCode);
+					// A country code with no matching eNationType member keeps the default nation.
+					eNationType l_Nation;
+					if (Enum.TryParse(countryCode, out l_Nation))
+						myNation = l_Nation;
 				}
 			}
 			/////////////////////////////////////////////////////////
@@ -440,8 +441,10 @@ namespace Revolt3
 			Debug.Log("GetLocale : " + locale.CountryCode);
 
 			// The code is parsed as eNationType2 and cast through int, which assumes both enums
-			// share the same numeric values. Enum.Parse throws on an unknown code.
-			myNation = (eNationType)(int)Enum.Parse(typeof(eNationType2), locale.CountryCode);
+			// share the same numeric values. An unknown code keeps the current nation.
+			eNationType2 l_Nation;
+			if (Enum.TryParse(locale.CountryCode, out l_Nation))
+				myNation = (eNationType)(int)l_Nation;
 
 			IOSNativeUtility.OnLocaleLoaded -= GetLocale;
 		}

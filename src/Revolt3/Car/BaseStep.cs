@@ -25,7 +25,7 @@ namespace Revolt3.Car
 		{ 
 			get 
 			{
-				if( 1 > CoinCost.Length )
+				if( null == CoinCost || 1 > CoinCost.Length )
 					return 0;
 
 				return CoinCost[0]; 

@@ -331,6 +331,11 @@ namespace Revolt3.Car
         }
         public void ResetControlReinforceTable()
         {
+            if (_upgrade == null)
+            {
+                return;
+            }
+
             // Recomputes shared stats because the control and step tables feed the speed limit,
             // steer angle and drag.
             SetShareData();
@@ -369,6 +374,11 @@ namespace Revolt3.Car
         }
         public void ResetTireReinforceTable()
         {
+            if (_upgrade == null)
+            {
+                return;
+            }
+
             SetShareData();
             // Same drag formula as in SetShareData; it is written again here after the shared-data
             // refresh.
