@@ -140,6 +140,9 @@ public class FriendTests
 		Assert.Equal( new[] { "Gus Hale", "Ivy Jones", "Jon Kerr", "Kim Lowe", "Leo Mann" }, Names<uInviteItem>() );
 		UIManager.Instance.CloseSubUI();
 		Frames.Step( 0.1f );
+		Object.Destroy( FaceBookMgr.Ins.gameObject );
+		w.OnClick_InviteFaceBookList();
+		Assert.Equal( (false, eSubUI.SU_POPUP_FRIEND), (uWating.Instance.activeSelf, UIManager.Instance.GetCurSubUIType()) );
 
 		GameObject board = Get<GameObject>( new GameObject( "Leaderboard" ).AddComponent<uLeaderboard>(), "gameObj_" );
 		board.SetActive( false );
@@ -196,5 +199,10 @@ public class FriendTests
 		p.OnClick_AllCheck();
 		p.OnClick_AllCheck();
 		Assert.Equal( (new string( '0', 60 ), "Select all 0/50"), (checks(), Get<UILabel>( p, "Label_Count" ).text) );
+
+		Get<UIInput>( p, "SearchFriend" ).value = "Racer 5";
+		p.OnClick_Search();
+		p.OnClick_AllCheck();
+		Assert.Equal( (new string( '0', 5 ) + "1" + new string( '0', 44 ) + new string( '1', 10 ), "Select all 11/50"), (checks(), Get<UILabel>( p, "Label_Count" ).text) );
 	}
 }

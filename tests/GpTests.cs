@@ -108,10 +108,17 @@ public class GpTests
 			Step();
 			Assert.Equal( "4", Text( igp, "trackInfo_", "labLap_" ) );
 			Assert.True( gp_.IGPInfo_.ToDayEndTime > Time.realtimeSinceStartup );
+
+			Scene.Server.Players[0].ID = "gone";
+			Step( 1 );
+			gp_.IGPInfo_.ToDayEndTime = Time.realtimeSinceStartup - 1f;
+			Step( 4 );
+			Assert.Single( UIManager.Instance.GetComponentsInChildren<uMsgBox_Ok>( true ) );
 		}
 		finally
 		{
 			Scene.Server.GP["IGP"].Lap = 3;
+			Scene.Server.Players[0].ID = "1001";
 		}
 	}
 

@@ -207,10 +207,14 @@ namespace UISystem
 
             var timeToGo = dateTime - now;
 
-            // Not free while cooling down or out of draws; the midnight recheck is scheduled only
-            // when standard draws remain.
+            // Not free while cooling down or out of draws; a cooldown with draws left is rechecked
+            // when it ends, and the midnight recheck is scheduled only when standard draws remain.
             if (timeToGo.TotalSeconds > 0 || Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.premiumCount_ < 1)
             {
+                if (Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.premiumCount_ > 0 && instance_ != null)
+                {
+                    instance_.Invoke("SetFreeGachaBtn", (float)timeToGo.TotalSeconds);
+                }
                 if (Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.standardCount_ > 0)
                 {
 

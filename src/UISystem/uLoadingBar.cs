@@ -89,6 +89,7 @@ namespace UISystem
             switch (type_)
             {
                 case eLoadingBarType.DOWNLOAD:
+                    loadingMsg_Count_.cachedGameObject.SetActive(true);
                     // Only on a LAN connection does the wifi icon sit between the message and the
                     // count; otherwise the count follows the message directly.
                     if (Application.internetReachability.Equals(NetworkReachability.ReachableViaLocalAreaNetwork))

@@ -29,6 +29,7 @@ namespace UISystem
 		[SerializeField] uTrackInfo			trackInfo_;
 
 		LobbyToRaceValue		uiValue_		= null;
+		bool					waitInfo_		= false;
 		
 		MyData.Data.eTicketType	ticketType;
 		
@@ -153,13 +154,14 @@ namespace UISystem
 		}
 		
 		/// <summary>
-		/// Polls every frame. While the day end time is behind realtimeSinceStartup, a new info
-		/// request is sent each frame until a reply moves that time forward.
+		/// Polls every frame. Once the day end time is behind realtimeSinceStartup, one info
+		/// request is sent; the next waits for a successful reply to it.
 		/// </summary>
 		void Update()
 		{
-			if(Revolt3.Library.Singleton<Revolt3.Mode.GPMgr>.Instance.IGPInfo_.ToDayEndTime < Time.realtimeSinceStartup)
+			if(!waitInfo_ && Revolt3.Library.Singleton<Revolt3.Mode.GPMgr>.Instance.IGPInfo_.ToDayEndTime < Time.realtimeSinceStartup)
 			{
+				waitInfo_ = true;
 				Revolt3.Library.Singleton<Revolt3.Mode.GPMgr>.Instance.SendIGPInfo(ReceiveIGPInfo);
 			}
 		}
@@ -168,6 +170,7 @@ namespace UISystem
 		{
 			if(_err == NetworkManager.HttpResult.OK)
 			{
+				waitInfo_ = false;
 				Revolt3.Library.Singleton<Revolt3.Mode.GPMgr>.Instance.IGPInfo_.FromJsonObject(_json);
 				SetInfo();
 			}

@@ -82,9 +82,10 @@ namespace UISystem
 					list[i].RaceDayType == _type)
 				{
 					// Existing items are refilled in order first; new ones are made only when the
-					// list outgrows them. Surplus old items keep their previous content.
+					// list outgrows them. Surplus old items are hidden after the loop.
 					if(itemIndex < items_.Count)
 					{
+						items_[itemIndex].gameObject.SetActive(true);
 						items_[itemIndex++].Set(list[i]);
 					}
 					else {
@@ -107,6 +108,10 @@ namespace UISystem
 						yield return new WaitForEndOfFrame();
 					}
 				}
+			}
+			for(int i = itemIndex; i < items_.Count; ++i)
+			{
+				items_[i].gameObject.SetActive(false);
 			}
 		}
 	}

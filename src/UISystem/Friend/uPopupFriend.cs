@@ -410,9 +410,9 @@ namespace UISystem.Friend
         /// </summary>
         public void OnClick_InviteFaceBookList()
         {
-            GameManager.Instance.ShowLoading( true );
             if( FaceBookMgr.Ins != null )
             {
+                GameManager.Instance.ShowLoading( true );
                 if( FaceBookMgr.Ins.SendInviteFriendList( Callback_InviteFBFriendList ) == false )
                 {
                     GameManager.Instance.ShowLoading( false );

@@ -84,8 +84,8 @@ namespace UISystem.Friend
 		#region Function
 
 		/// <summary>
-		/// Toggles select-all. Selecting checks only the first MaxCount rows: with 70 rows, rows 0
-		/// to 49 are checked and rows 50 to 69 are cleared.
+		/// Toggles select-all. Selecting checks only the first MaxCount shown rows: with 70 rows, rows
+		/// 0 to 49 are checked and rows 50 to 69 are cleared.
 		/// </summary>
 		public void OnClick_AllCheck()
 		{
@@ -108,7 +108,7 @@ namespace UISystem.Friend
 				CurCount = 0;
 				for( int i = 0; i < MaxCount; ++i )
 				{
-					if( i < l_Count )
+					if( i < l_Count && list[ i ].gameObject.activeSelf )
 					{
 						list[ i ].AllCheck( true );
 						CurCount += 1;
