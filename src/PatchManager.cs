@@ -53,12 +53,12 @@ public class PatchManager : MonoBehaviour
         if (FS_NewVersion != null) FS_NewVersion.Close();
     }
 
-    public void StarPatch(PatchVersionCheckComplete func0, VersionCheckComplete func1, DownLoadComplete func2, PatchComplete func3)
+    public void StarPatch(PatchVersionCheckComplete v_PatchVersionCheckCallback, VersionCheckComplete v_VersionCheckCallback, DownLoadComplete v_DownLoadCallback, PatchComplete v_PatchCompleteCallback)
     {
-        PatchVersionCheckCallback = func0;
-        VersionCheckCallback = func1;
-        DownLoadCallback = func2;
-        PatchCompleteCallback = func3;
+        PatchVersionCheckCallback = v_PatchVersionCheckCallback;
+        VersionCheckCallback = v_VersionCheckCallback;
+        DownLoadCallback = v_DownLoadCallback;
+        PatchCompleteCallback = v_PatchCompleteCallback;
         
         loadPatchListLocal();
     }
@@ -178,8 +178,8 @@ public class PatchManager : MonoBehaviour
             }
             if (wwwPlatformNameData.isDone)
             {
-                string l_stringPath = Utility.Combine(AssetBundleManager.BaseDownloadingURL, l_PlatformName);
-                File.WriteAllBytes(l_stringPath, wwwPlatformNameData.bytes);
+                string l_PlatformNamePath = Utility.Combine(AssetBundleManager.BaseDownloadingURL, l_PlatformName);
+                File.WriteAllBytes(l_PlatformNamePath, wwwPlatformNameData.bytes);
             }
             
             yield return StartCoroutine( BundleMgr.Ins.Initialize() );
@@ -207,22 +207,22 @@ public class PatchManager : MonoBehaviour
     {
         string l_path_version = Utility.Combine(PatchUrl, "path_version.dat");
 
-        WWW www1 = new WWW(l_path_version);
-        yield return www1;
+        WWW www = new WWW(l_path_version);
+        yield return www;
 
         DownloadUrl = PatchUrl;
         _DelPatchInfo.Clear();
         _patchInfoList.Clear();
 
-        if (www1.error != null)
+        if (www.error != null)
         {
-            PatchVersionCheckCallback(StatusCode.Fail, www1.error);
+            PatchVersionCheckCallback(StatusCode.Fail, www.error);
             yield break;
         }
 
-        if (www1.isDone) {
-            string fileStream = Encoding.UTF8.GetString(www1.bytes);
-            var linelist = fileStream.Split('\n');
+        if (www.isDone) {
+            string fileText = Encoding.UTF8.GetString(www.bytes);
+            var linelist = fileText.Split('\n');
             
             totalSize = 0;
             foreach (var line in linelist) {
@@ -231,14 +231,14 @@ public class PatchManager : MonoBehaviour
                 if (line.StartsWith(Utility.VersionType)) {
                     AppVersion = line.Substring(Utility.VersionType.Length);
 
-                    string[] str = AppVersion.Split('.');
-                    Highversion = Convert.ToInt32(str[0]);
-                    Lowversion = Convert.ToInt32(str[1]);
+                    string[] versionParts = AppVersion.Split('.');
+                    Highversion = Convert.ToInt32(versionParts[0]);
+                    Lowversion = Convert.ToInt32(versionParts[1]);
                 }
 
                 if (line.StartsWith(Utility.CheckServerType)) {
-                    string pathtype = line.Substring(Utility.CheckServerType.Length);
-                    CheckServer = Convert.ToInt32(pathtype);
+                    string checkServerValue = line.Substring(Utility.CheckServerType.Length);
+                    CheckServer = Convert.ToInt32(checkServerValue);
                 }
             }
 
@@ -313,8 +313,8 @@ public class PatchManager : MonoBehaviour
                 }
                 if (wwwPlatformNameData.isDone)
                 {
-                    string l_stringPath = Utility.Combine(AssetBundleManager.BaseDownloadingURL, l_PlatformName);
-                    File.WriteAllBytes(l_stringPath, wwwPlatformNameData.bytes);
+                    string l_PlatformNamePath = Utility.Combine(AssetBundleManager.BaseDownloadingURL, l_PlatformName);
+                    File.WriteAllBytes(l_PlatformNamePath, wwwPlatformNameData.bytes);
                 }
                 
                 yield return StartCoroutine( BundleMgr.Ins.Initialize() );
@@ -337,8 +337,8 @@ public class PatchManager : MonoBehaviour
                 }
             }
 
-            string l_version = Utility.Combine(DownloadUrl, "ZipList.dat");
-            WWW www = new WWW(l_version);
+            string l_ZipList = Utility.Combine(DownloadUrl, "ZipList.dat");
+            WWW www = new WWW(l_ZipList);
             yield return www;
             if (www.error != null) {
                 VersionCheckCallback(StatusCode.Fail, 0, 0, www.error);
@@ -346,15 +346,15 @@ public class PatchManager : MonoBehaviour
             }
 
             if (www.isDone) {
-                string fileStream = Encoding.UTF8.GetString(www.bytes);
-                var linelist = fileStream.Split('\n');
-                char[] seperater = new char[] { ',', '\r' };
+                string fileText = Encoding.UTF8.GetString(www.bytes);
+                var linelist = fileText.Split('\n');
+                char[] separator = new char[] { ',', '\r' };
 
                 totalSize = 0;
                 foreach (var line in linelist) {
                     if (string.IsNullOrEmpty(line)) continue;
 
-                    string[] stringList = line.TrimEnd('\r').Split(seperater);
+                    string[] stringList = line.TrimEnd('\r').Split(separator);
                     if (stringList.Length == 0) continue;
                     
                     PathInfo info = new PathInfo();
@@ -406,15 +406,15 @@ public class PatchManager : MonoBehaviour
                     }
 
                     if (www.isDone) {
-                        string fileStream = Encoding.UTF8.GetString(www.bytes);
-                        var linelist = fileStream.Split('\n');
-                        char[] seperater = new char[] { ',', '\r' };
+                        string fileText = Encoding.UTF8.GetString(www.bytes);
+                        var linelist = fileText.Split('\n');
+                        char[] separator = new char[] { ',', '\r' };
 
                         totalSize = 0;
                         foreach (var line in linelist) {
                     if(string.IsNullOrEmpty(line)) continue;
                             
-                    string[] stringList = line.Split(seperater);
+                    string[] stringList = line.Split(separator);
                     if (stringList.Length.Equals(0))
                                 continue;
                             
@@ -460,8 +460,8 @@ public class PatchManager : MonoBehaviour
                                 }
                                 if (wwwPlatformNameData.isDone)
                                 {
-                                    string l_stringPath = Utility.Combine(AssetBundleManager.BaseDownloadingURL, l_PlatformName);
-                                    File.WriteAllBytes(l_stringPath, wwwPlatformNameData.bytes);
+                                    string l_PlatformNamePath = Utility.Combine(AssetBundleManager.BaseDownloadingURL, l_PlatformName);
+                                    File.WriteAllBytes(l_PlatformNamePath, wwwPlatformNameData.bytes);
                                 }
                                 
                                 yield return StartCoroutine( BundleMgr.Ins.Initialize() );

@@ -40,7 +40,7 @@ namespace Revolt3
 
             // Tutorial races skip reminder scheduling and the teardown below. The MU_LOADLOBBY
             // check here can never fail, since that case already returned above.
-            if (UIManager.Instance.GetCurMainUIType() != eMainUI.MU_LOADLOBBY && CurrentRaceMode != 0 && uStage.UI != null && uStage.Instance.IsTutorial == true)
+            if (UIManager.Instance.GetCurMainUIType() != eMainUI.MU_LOADLOBBY && CurrentRaceMode != ePlayType.None && uStage.UI != null && uStage.Instance.IsTutorial == true)
             {
                 //  tutorial
                 return;
@@ -214,10 +214,10 @@ namespace Revolt3
 
 			/////////////////////////////////////////////////////////
 			// 국가코드 가져오기
-			AndroidJavaClass locateClass = new AndroidJavaClass("java.util.Locale");
-			using (locateClass)
+			AndroidJavaClass localeClass = new AndroidJavaClass("java.util.Locale");
+			using (localeClass)
 			{
-				using (AndroidJavaObject aj_LocaleObject = locateClass.CallStatic<AndroidJavaObject>("getDefault"))
+				using (AndroidJavaObject aj_LocaleObject = localeClass.CallStatic<AndroidJavaObject>("getDefault"))
 				{
 					Debug.Log("current Nation = " + aj_LocaleObject.Call<string>("getDisplayCountry") + ", " + aj_LocaleObject.Call<string>("getISO3Country"));
 
@@ -323,7 +323,7 @@ namespace Revolt3
 			}
 
 			if (UIManager.Instance.GetCurMainUIType() != eMainUI.MU_LOADLOBBY &&
-                CurrentRaceMode != 0 && uStage.UI != null &&
+                CurrentRaceMode != ePlayType.None && uStage.UI != null &&
                 uStage.Instance.IsTutorial == true)
 			{
 				//  tutorial
@@ -791,14 +791,14 @@ namespace Revolt3
 					
 					continue;
 				}
-				string m_ShaderName = TempProjectors[i].material.shader.name;
+				string l_ShaderName = TempProjectors[i].material.shader.name;
 
 				// Built-in shaders are skipped; other shaders are looked up again by name and
 				// reassigned. Projectors without a material are logged and skipped.
-				if (m_ShaderName.Contains("Standard") || m_ShaderName.Contains("Mobile/") || (m_ShaderName.Contains("Legacy Shaders/")))
+				if (l_ShaderName.Contains("Standard") || l_ShaderName.Contains("Mobile/") || (l_ShaderName.Contains("Legacy Shaders/")))
 					continue;
 
-				TempProjectors[i].material.shader = Shader.Find(m_ShaderName);
+				TempProjectors[i].material.shader = Shader.Find(l_ShaderName);
 			}
 		}
 
@@ -839,7 +839,6 @@ namespace Revolt3
 
 			string realType = eRewardType.None.ToString();
 			int itemID = 0;
-			int Count = iCount;
 
 			if (strType.Equals(Constants.eVPEventItem.coin.ToString()))
 				realType = eRewardType.Coin.ToString();
@@ -911,10 +910,10 @@ namespace Revolt3
 				return;
 
 			// A reward with an empty token or zero count is not sent.
-			if (strToken.Length.Equals(0) || Count.Equals(0))
+			if (strToken.Length.Equals(0) || iCount.Equals(0))
 				return;
 
-				NetworkManager.Instance.SendVPEventItem(strToken, realType, itemID, Count, ReceiveVPReward);
+				NetworkManager.Instance.SendVPEventItem(strToken, realType, itemID, iCount, ReceiveVPReward);
 		}
 
 		void ReceiveVPReward(NetworkManager.HttpResult _err, JSONObject _json)

@@ -17,7 +17,7 @@ namespace MyData.Data
         {
         }
         /// <summary>
-        /// Positional constructor with 85 floats plus ID in a fixed order: camera 1, then 2, then
+        /// Positional constructor with 84 floats plus ID in a fixed order: camera 1, then 2, then
         /// 3, each as position, rotation, FOV values, motion limits, distance range, then the left
         /// and right RaceUI position and scale triples. Adding or moving a column means keeping
         /// this list, the assignments and OnSetData in the same order, because neighbouring floats

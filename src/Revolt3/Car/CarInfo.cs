@@ -68,18 +68,17 @@ namespace Revolt3.Car
 
         public bool SetStartBooster()
         {
-            float _temp = Constants.GetStartBoosterResult(UISystem.uStage.UI.StartBoosterTiming);
-            return SetStartBooster(_temp);
+            return SetStartBooster(Constants.GetStartBoosterResult(UISystem.uStage.UI.StartBoosterTiming));
         }
 
-        public bool SetStartBooster(float _timing)
+        public bool SetStartBooster(float _result)
         {
 			// Only the exact results 0 and 1 grant a start boost; any other timing result leaves
 			// the booster unchanged and returns false.
-			if( _timing == 0f ) {
+			if( _result == 0f ) {
                 startBooster.DurationTime = GameManager.Instance.ExcellentStartBoosterTime;
                 return true;
-            } else if( _timing == 1f ) {
+            } else if( _result == 1f ) {
                 startBooster.DurationTime =  GameManager.Instance.GoodStartBoosterTime;
                 return true;
             }
@@ -388,15 +387,15 @@ namespace Revolt3.Car
             }
             // Indices 0 and 1 are treated as the front pair and 2 and 3 as the rear pair, so the
             // array needs at least four colliders in that order.
-            WheelFrictionCurve _originalForwardCurrveF = wheelColliders[0].forwardFriction;
+            WheelFrictionCurve _originalForwardCurveF = wheelColliders[0].forwardFriction;
             WheelFrictionCurve _originalSideCurveF = wheelColliders[0].sidewaysFriction;
-            WheelFrictionCurve _originalForwardCurrveR = wheelColliders[2].forwardFriction;
+            WheelFrictionCurve _originalForwardCurveR = wheelColliders[2].forwardFriction;
             WheelFrictionCurve _originalSideCurveR = wheelColliders[2].sidewaysFriction;
 
-            _originalForwardCurrveF.extremumSlip = (_tireTable.FExtremumSlipF + _tireStepTable.FExtremumSlipF) * _upgrade.FExtremumSlipF;
-            _originalForwardCurrveF.extremumValue = (_tireTable.FExtremumValueF + _tireStepTable.FExtremumValueF) * _upgrade.FExtremumValueF;
-            _originalForwardCurrveF.asymptoteSlip = (_tireTable.FAsymptoteSlipF + _tireStepTable.FAsymptoteSlipF) * _upgrade.FAsymptoteSlipF;
-            _originalForwardCurrveF.asymptoteValue = (_tireTable.FAsymptoteValueF + _tireStepTable.FAsymptoteValueF) * _upgrade.FAsymptoteValueF;
+            _originalForwardCurveF.extremumSlip = (_tireTable.FExtremumSlipF + _tireStepTable.FExtremumSlipF) * _upgrade.FExtremumSlipF;
+            _originalForwardCurveF.extremumValue = (_tireTable.FExtremumValueF + _tireStepTable.FExtremumValueF) * _upgrade.FExtremumValueF;
+            _originalForwardCurveF.asymptoteSlip = (_tireTable.FAsymptoteSlipF + _tireStepTable.FAsymptoteSlipF) * _upgrade.FAsymptoteSlipF;
+            _originalForwardCurveF.asymptoteValue = (_tireTable.FAsymptoteValueF + _tireStepTable.FAsymptoteValueF) * _upgrade.FAsymptoteValueF;
 
             _originalSideCurveF.extremumSlip = (_tireTable.SExtremumSlipF + _tireStepTable.SExtremumSlipF) * _upgrade.SExtremumSlipF;
             _originalSideCurveF.extremumValue = (_tireTable.SExtremumValueF + _tireStepTable.SExtremumValueF) * _upgrade.SExtremumValueF;
@@ -405,20 +404,20 @@ namespace Revolt3.Car
 
             // The computed curves are also kept in the original* fields so other code can restore
             // grip after altering the live collider curves.
-            wheelColliders[0].forwardFriction = wheelColliders[1].forwardFriction = originalForwardCurveF = _originalForwardCurrveF;
+            wheelColliders[0].forwardFriction = wheelColliders[1].forwardFriction = originalForwardCurveF = _originalForwardCurveF;
             wheelColliders[0].sidewaysFriction = wheelColliders[1].sidewaysFriction = originalSideCurveF = _originalSideCurveF;
 
-            _originalForwardCurrveR.extremumSlip = (_tireTable.FExtremumSlipR + _tireStepTable.FExtremumSlipR) * _upgrade.FExtremumSlipR;
-            _originalForwardCurrveR.extremumValue = (_tireTable.FExtremumValueR + _tireStepTable.FExtremumValueR) * _upgrade.FExtremumValueR;
-            _originalForwardCurrveR.asymptoteSlip = (_tireTable.FAsymptoteSlipR + _tireStepTable.FAsymptoteSlipR) * _upgrade.FAsymptoteSlipR;
-            _originalForwardCurrveR.asymptoteValue = (_tireTable.FAsymptoteValueR + _tireStepTable.FAsymptoteValueR) * _upgrade.FAsymptoteValueR;
+            _originalForwardCurveR.extremumSlip = (_tireTable.FExtremumSlipR + _tireStepTable.FExtremumSlipR) * _upgrade.FExtremumSlipR;
+            _originalForwardCurveR.extremumValue = (_tireTable.FExtremumValueR + _tireStepTable.FExtremumValueR) * _upgrade.FExtremumValueR;
+            _originalForwardCurveR.asymptoteSlip = (_tireTable.FAsymptoteSlipR + _tireStepTable.FAsymptoteSlipR) * _upgrade.FAsymptoteSlipR;
+            _originalForwardCurveR.asymptoteValue = (_tireTable.FAsymptoteValueR + _tireStepTable.FAsymptoteValueR) * _upgrade.FAsymptoteValueR;
 
             _originalSideCurveR.extremumSlip = (_tireTable.SExtremumSlipR + _tireStepTable.SExtremumSlipR) * _upgrade.SExtremumSlipR;
             _originalSideCurveR.extremumValue = (_tireTable.SExtremumValueR + _tireStepTable.SExtremumValueR) * _upgrade.SExtremumValueR;
             _originalSideCurveR.asymptoteSlip = (_tireTable.SAsymptoteSlipR + _tireStepTable.SAsymptoteSlipR) * _upgrade.SAsymptoteSlipR;
             _originalSideCurveR.asymptoteValue = (_tireTable.SAsymptoteValueR + _tireStepTable.SAsymptoteValueR) * _upgrade.SAsymptoteValueR;
 
-            wheelColliders[2].forwardFriction = wheelColliders[3].forwardFriction = originalForwardCurveB = _originalForwardCurrveR;
+            wheelColliders[2].forwardFriction = wheelColliders[3].forwardFriction = originalForwardCurveB = _originalForwardCurveR;
             wheelColliders[2].sidewaysFriction = wheelColliders[3].sidewaysFriction = originalSideCurveB = _originalSideCurveR;
 
             driftInfo.BreakTorque		= (_tireTable.DriftBreakTouque + _tireStepTable.DriftBreakTouque) * _upgrade.DriftBreakTouque;

@@ -18,11 +18,11 @@ namespace UnityStandardAssets.ImageEffects
         {
             var t = m_camera.transform;
 
-            RaycastHit ray;
+            RaycastHit hit;
 
-            if (Physics.Raycast(t.position, t.forward, out ray))
+            if (Physics.Raycast(t.position, t.forward, out hit))
             {
-                m_depthOfField.focalLength = Mathf.Lerp(m_depthOfField.focalLength, ray.distance, Time.deltaTime * m_focusDelay);
+                m_depthOfField.focalLength = Mathf.Lerp(m_depthOfField.focalLength, hit.distance, Time.deltaTime * m_focusDelay);
             }
 
         }
