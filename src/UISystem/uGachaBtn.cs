@@ -48,9 +48,9 @@ namespace UISystem
         {
             // Drops earlier scheduled refreshes; the checks below schedule a new one if needed.
             CancelInvoke();
-            bool _true = CheckFreeGacha();
-            objFree_.SetActive(_true);
-            objBg_.SetActive(!_true);
+            bool isFree = CheckFreeGacha();
+            objFree_.SetActive(isFree);
+            objBg_.SetActive(!isFree);
         }
 
         public static bool CheckFreeGacha()
@@ -79,10 +79,10 @@ namespace UISystem
             System.DateTime now = DateClass.Now;
             // Only the calendar day of the last refresh is compared, so a refresh on an earlier
             // day means a new day's draws are ready.
-            System.DateTime cur_Time = new System.DateTime(Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTime_Standard_.Year, Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTime_Standard_.Month, Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTime_Standard_.Day);
-            System.DateTime after_Time = new System.DateTime(now.Year, now.Month, now.Day);
+            System.DateTime refreshDay = new System.DateTime(Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTime_Standard_.Year, Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTime_Standard_.Month, Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTime_Standard_.Day);
+            System.DateTime today = new System.DateTime(now.Year, now.Month, now.Day);
 
-            if (System.DateTime.Compare(cur_Time, after_Time) < 0)
+            if (System.DateTime.Compare(refreshDay, today) < 0)
             {
                 return 0;
             }
@@ -100,7 +100,7 @@ namespace UISystem
             else if (Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.standardCount_ < 1)
             {
                 // With no draws left, wait until local midnight, e.g. 23:00 gives 3600 seconds.
-                return (long)(after_Time.AddDays(1) - now).TotalSeconds;
+                return (long)(today.AddDays(1) - now).TotalSeconds;
             }
 
             return 0;
@@ -114,10 +114,10 @@ namespace UISystem
         {
             MyData.Data.RV3_DrawingTable table = Revolt3.Constants.GetMyGachaTable(MyData.Data.eDrawingType.Normal);
             System.DateTime now = DateClass.Now;
-            System.DateTime cur_Time = new System.DateTime(Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTime_Standard_.Year, Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTime_Standard_.Month, Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTime_Standard_.Day);
-            System.DateTime after_Time = new System.DateTime(now.Year, now.Month, now.Day);
+            System.DateTime refreshDay = new System.DateTime(Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTime_Standard_.Year, Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTime_Standard_.Month, Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTime_Standard_.Day);
+            System.DateTime today = new System.DateTime(now.Year, now.Month, now.Day);
 
-            if (System.DateTime.Compare(cur_Time, after_Time) < 0)
+            if (System.DateTime.Compare(refreshDay, today) < 0)
             {
                 // New day: the standard count is refilled from the table here, as a side effect of
                 // the check.
@@ -141,7 +141,7 @@ namespace UISystem
             else if(Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.standardCount_ < 1)
             { 
                 // Out of draws today, so recheck at the next local midnight.
-                var t = after_Time.AddDays(1) - now;
+                var t = today.AddDays(1) - now;
                 if (instance_ != null)
                 {
                     instance_.Invoke("SetFreeGachaBtn", (float)t.TotalSeconds);
@@ -164,11 +164,11 @@ namespace UISystem
                 return 0;
 
             MyData.Data.RV3_DrawingTable table = Revolt3.Constants.GetMyGachaTable(MyData.Data.eDrawingType.Premium);
-            System.DateTime cur_Time = new System.DateTime(Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTine_Premium_.Year, Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTine_Premium_.Month, Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTine_Premium_.Day);
+            System.DateTime refreshDay = new System.DateTime(Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTine_Premium_.Year, Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTine_Premium_.Month, Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTine_Premium_.Day);
             System.DateTime now = DateClass.Now;
-            System.DateTime after_Time = new System.DateTime(now.Year, now.Month, now.Day);
+            System.DateTime today = new System.DateTime(now.Year, now.Month, now.Day);
 
-            if (System.DateTime.Compare(cur_Time, after_Time) < 0)
+            if (System.DateTime.Compare(refreshDay, today) < 0)
             {
                 return 0;
             }
@@ -183,7 +183,7 @@ namespace UISystem
             }
             else if (Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.premiumCount_ < 1)
             {
-                return (long)(after_Time.AddDays(1) - now).TotalSeconds;
+                return (long)(today.AddDays(1) - now).TotalSeconds;
             }
 
             return 0;
@@ -192,11 +192,11 @@ namespace UISystem
         private static bool CheckPremium()
         {
             MyData.Data.RV3_DrawingTable table = Revolt3.Constants.GetMyGachaTable(MyData.Data.eDrawingType.Premium);
-            System.DateTime cur_Time = new System.DateTime(Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTine_Premium_.Year, Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTine_Premium_.Month, Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTine_Premium_.Day);
+            System.DateTime refreshDay = new System.DateTime(Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTine_Premium_.Year, Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTine_Premium_.Month, Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.refreshTine_Premium_.Day);
             System.DateTime now = DateClass.Now;
-            System.DateTime after_Time = new System.DateTime(now.Year, now.Month, now.Day);
+            System.DateTime today = new System.DateTime(now.Year, now.Month, now.Day);
 
-            if (System.DateTime.Compare(cur_Time, after_Time) < 0)
+            if (System.DateTime.Compare(refreshDay, today) < 0)
             {
                 // New day: the premium count is refilled here as well.
                 Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.premiumCount_ = table.FreeDrawingDailyCount;
@@ -218,7 +218,7 @@ namespace UISystem
                 if (Revolt3.GameManager.Instance.UserData.exclusiveItemInfo_.standardCount_ > 0)
                 {
 
-                    var t = after_Time.AddDays(1) - now;
+                    var t = today.AddDays(1) - now;
                     if (instance_ != null)
                     {
                         instance_.Invoke("SetFreeGachaBtn", (float)t.TotalSeconds);

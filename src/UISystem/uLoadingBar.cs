@@ -95,17 +95,17 @@ namespace UISystem
                     if (Application.internetReachability.Equals(NetworkReachability.ReachableViaLocalAreaNetwork))
                     {
                         // LOADING ==> loadingMsg_
-                        float posX_1 = loadingMsg_.cachedTransform.localPosition.x + loadingMsg_.localSize.x + 9;
-                        Vector3 pos_1 = wifiIcon_.cachedTransform.localPosition;
-                        pos_1.x = posX_1;
+                        float wifiPosX = loadingMsg_.cachedTransform.localPosition.x + loadingMsg_.localSize.x + 9;
+                        Vector3 wifiPos = wifiIcon_.cachedTransform.localPosition;
+                        wifiPos.x = wifiPosX;
                         // LOADING ==> wifiIcon_
-                        wifiIcon_.cachedTransform.localPosition = pos_1;
+                        wifiIcon_.cachedTransform.localPosition = wifiPos;
                         wifiIcon_.cachedGameObject.SetActive(true);
-                        float posX_2 = wifiIcon_.cachedTransform.localPosition.x + wifiIcon_.localSize.x + 9;
-                        Vector3 pos_2 = loadingMsg_Count_.cachedTransform.localPosition;
-                        pos_2.x = posX_2;
+                        float countPosX = wifiIcon_.cachedTransform.localPosition.x + wifiIcon_.localSize.x + 9;
+                        Vector3 countPos = loadingMsg_Count_.cachedTransform.localPosition;
+                        countPos.x = countPosX;
                         // wifiIcon_ ==> loadingMsg_Count_
-                        loadingMsg_Count_.cachedTransform.localPosition = pos_2;
+                        loadingMsg_Count_.cachedTransform.localPosition = countPos;
                     }
                     else
                     {
@@ -116,7 +116,7 @@ namespace UISystem
                         float posX = loadingMsg_.cachedTransform.localPosition.x + loadingMsg_.localSize.x + 9;
                         Vector3 pos = loadingMsg_Count_.cachedTransform.localPosition;
                         pos.x = posX;
-                        // LOADING ==> loadingMsg_
+                        // LOADING ==> loadingMsg_Count_
                         loadingMsg_Count_.cachedTransform.localPosition = pos;
                     }
 

@@ -13,7 +13,7 @@ namespace UISystem
     /// </summary>
     public class uMultiMain : SubUIBase
     {
-        #region Memver
+        #region Member
 
         public static uMultiMain Ins = null;
         private eTYPE Type_;

@@ -82,7 +82,7 @@ namespace UISystem
 				}
 				else
 				{
-					GameObject l_go = Instantiate( Prefab ) as GameObject;
+					GameObject l_go = Instantiate( Prefab );
 					l_go.SetActive( true );
 					l_go.transform.parent = Trans_Parent;
 					// Rows are spaced 68 units apart going down, so row 3 sits at y = -204.

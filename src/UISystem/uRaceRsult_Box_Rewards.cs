@@ -34,7 +34,7 @@ namespace UISystem
 
             Value_ = (UIRaceRsultValue)_value;
 
-            bool l_Check = true;
+            bool l_PlayAni = true;
             {
                 Reward.VisibleBack();
 
@@ -49,12 +49,12 @@ namespace UISystem
                     else
                     {
                         StartCoroutine( MoveNext() );
-                        l_Check = false;
+                        l_PlayAni = false;
                     }
                 }
             }
 
-            if( l_Check )
+            if( l_PlayAni )
             {
                 StartCoroutine( StartAni() );
             }
@@ -123,8 +123,8 @@ namespace UISystem
         /// </summary>
         private IEnumerator MoveNext()
         {
-            bool l_Check = true;
-            while( l_Check )
+            bool l_Waiting = true;
+            while( l_Waiting )
             {
                 if( Value_.IsSuccess )
                 {
@@ -133,21 +133,21 @@ namespace UISystem
                     {
                         if( UIManager.Instance.CloseSubUI( 1, new OpenSubUIValue( eSubUI.SU_RACE_RESULT_POTENTIAL_REWARDS, Value_ ) ) )
                         {
-                            l_Check = false;
+                            l_Waiting = false;
                         }
                     }
                     else if( l_Result.LotteryReward.Reward.Count >= 3 )
                     {
                         if( UIManager.Instance.CloseSubUI( 1, new OpenSubUIValue( eSubUI.SU_RACE_RESULT_POTENTIAL_REWARDS2, Value_ ) ) )
                         {
-                            l_Check = false;
+                            l_Waiting = false;
                         }
                     }
                     else
                     {
                         if( Revolt3.Mode.CampaignMgr.Instance.OpenRaceResult_LevelRewards( Value_ ) )
                         {
-                            l_Check = false;
+                            l_Waiting = false;
                         }
                     }
                 }
@@ -155,7 +155,7 @@ namespace UISystem
                 {
                     if( UIManager.Instance.CloseSubUI( 1, new OpenSubUIValue( eSubUI.SU_RACE_RESULT_FINISH, Value_ ) ) )
                     {
-                        l_Check = false;
+                        l_Waiting = false;
                     }
                 }
 

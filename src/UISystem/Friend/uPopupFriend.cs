@@ -14,7 +14,7 @@ namespace UISystem.Friend
     /// </summary>
     public class uPopupFriend : SubUIBase
     {
-        #region Memver
+        #region Member
 
         [SerializeField]
         private UIScrollView ScrollView;

@@ -10,7 +10,7 @@ namespace UISystem.Friend
 	/// </summary>
 	public class uPopupInviteFBFriend : SubUIBase
 	{
-		#region Memver
+		#region Member
 
 		[SerializeField]
 		private GameObject goAllCheck;
@@ -167,10 +167,9 @@ namespace UISystem.Friend
 		/// </summary>
 		private void SetList( string _Contains = "" )
 		{
-			int l_Count = 0;
-			l_Count = GameManager.Instance.UserData.InviteFBFriendList.Count;
+			int l_Count = GameManager.Instance.UserData.InviteFBFriendList.Count;
 
-			int Add = 0;
+			int l_Shown = 0;
 			for( int i = 0; i < l_Count; ++i )
 			{
 				if( _Contains.Length > 0 && !GameManager.Instance.UserData.InviteFBFriendList[ i ].ContainsNickname( _Contains ) )
@@ -178,9 +177,9 @@ namespace UISystem.Friend
 					continue;
 				}
 
-				if( Add < list.Count )
+				if( l_Shown < list.Count )
 				{
-					list[ Add ].Set( i );
+					list[ l_Shown ].Set( i );
 				}
 				else
 				{
@@ -201,10 +200,10 @@ namespace UISystem.Friend
 					l_Item.Set( i );
 					list.Add( l_Item );
 				}
-				++Add;
+				++l_Shown;
 			}
 
-			for( int i = Add; i < list.Count; ++i )
+			for( int i = l_Shown; i < list.Count; ++i )
 			{
 				list[ i ].Hide();
 			}

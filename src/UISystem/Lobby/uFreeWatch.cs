@@ -33,7 +33,6 @@ namespace UISystem.Lobby
         void Awake() {
             twPos_.ResetToBeginning();
             menuOpen_ = false;
-            menuOpen_ = false;
 
             specialReward_ = false;
             freeReward_ = false;
@@ -56,8 +55,8 @@ namespace UISystem.Lobby
             }
 
             // Forces the sprite to refresh at once after its tween was reset or hidden.
-            UISprite val = twSpecialOffer_.GetComponent<UISprite>();
-            val.Update();
+            UISprite sprite = twSpecialOffer_.GetComponent<UISprite>();
+            sprite.Update();
 
             SetBtnRewardMsg();
         }
@@ -78,8 +77,8 @@ namespace UISystem.Lobby
                 twFreeVideo_.gameObject.SetActive(false);
             }
 
-            UISprite val = twFreeVideo_.GetComponent<UISprite>();
-            val.Update();
+            UISprite sprite = twFreeVideo_.GetComponent<UISprite>();
+            sprite.Update();
 
             SetBtnRewardMsg();
         }

@@ -74,8 +74,8 @@ namespace UISystem.Lobby {
         public void OnClick_Unfriend()
         {
             // The message box calls Unfriend when confirmed.
-            uMsgBox_Unfriend.Value val = new uMsgBox_Unfriend.Value(Unfriend);
-            UIManager.Instance.OpenSubUI(eSubUI.SU_MSGBOX_UNFRIEND, val);
+            uMsgBox_Unfriend.Value msgValue = new uMsgBox_Unfriend.Value(Unfriend);
+            UIManager.Instance.OpenSubUI(eSubUI.SU_MSGBOX_UNFRIEND, msgValue);
         }
 
         //------------------------------------------------------------------------
