@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using AssetBundles;
 using Facebook.Unity;
 using MyData.Data;
@@ -131,8 +130,7 @@ public class PatchTests : IDisposable
 	public void FocusEasesTowardAHitAndStaysWithoutOne( bool _hit, float _focal )
 	{
 		CameraFocus focus = new GameObject( "Camera" ).AddComponent<CameraFocus>();
-		Func<string, FieldInfo> field = _name => typeof(CameraFocus).GetField( _name, BindingFlags.Instance | BindingFlags.NonPublic );
-		field( "m_focusDelay" ).SetValue( focus, 5f );
+		Scene.Set( focus, "m_focusDelay", 5f );
 		GameObject wall = new GameObject( "Wall" );
 		wall.AddComponent<SphereCollider>().radius = 1f;
 		wall.transform.localPosition = new Vector3( 0f, 0f, 10f );
@@ -140,6 +138,6 @@ public class PatchTests : IDisposable
 
 		Frames.Step( 0.1f );
 
-		Assert.Equal( _focal, ((UnitySampleAssets.ImageEffects.DepthOfField)field( "m_depthOfField" ).GetValue( focus )).focalLength, 3 );
+		Assert.Equal( _focal, Scene.Get<UnitySampleAssets.ImageEffects.DepthOfField>( focus, "m_depthOfField" ).focalLength, 3 );
 	}
 }

@@ -112,12 +112,12 @@ namespace UISystem
 		}
 
 		/// <summary>
-		/// _flag closes every open sub UI first; the type becomes current even when no screen serves it.
+		/// _closeSubUIs closes every open sub UI first; the type becomes current even when no screen serves it.
 		/// </summary>
-		public void OpenMainUI(eMainUI _type, UIValueBase _value, bool _flag)
+		public void OpenMainUI(eMainUI _type, UIValueBase _value, bool _closeSubUIs)
 		{
 			curMainUIType_ = _type;
-			if (_flag)
+			if (_closeSubUIs)
 			{
 				for (int i = subUIs_.Count - 1; i >= 0; --i)
 				{

@@ -21,9 +21,9 @@ namespace AssetBundles
 		/// <summary>
 		/// Joins a folder path or URL and a name with one '/'.
 		/// </summary>
-		public static string Combine( string a, string b )
+		public static string Combine( string path, string name )
 		{
-			return a.TrimEnd( '/' ) + "/" + b;
+			return path.TrimEnd( '/' ) + "/" + name;
 		}
 	}
 }

@@ -28,9 +28,9 @@ public static class Cdn
 			Directory.Delete(l_Zip, true);
 			File.Move(l_Zip + ".tmp", l_Zip);
 		}
-		foreach (string l_String in Directory.GetFiles(l_Folder, "string.dat", SearchOption.AllDirectories))
+		foreach (string l_StringDat in Directory.GetFiles(l_Folder, "string.dat", SearchOption.AllDirectories))
 		{
-			WriteDatabase(Path.Combine(Path.GetDirectoryName(l_String), "SqliteData.db"), Path.Combine(_dataPath, "SqliteData.sql"));
+			WriteDatabase(Path.Combine(Path.GetDirectoryName(l_StringDat), "SqliteData.db"), Path.Combine(_dataPath, "SqliteData.sql"));
 		}
 		return l_Folder;
 	}

@@ -200,7 +200,7 @@ namespace UnityEngine
 			{
 				return child;
 			}
-			return type == typeof(Transform) ? child.transform : (object)child.AddComponent(type);
+			return type == typeof(Transform) ? child.transform : child.AddComponent(type);
 		}
 	}
 

@@ -10,38 +10,20 @@ namespace UnityEngine
 	{
 		private static readonly HttpClient s_http = new HttpClient();
 
-		public WWW(string url)
+		public WWW(string url) : this(url, null)
 		{
-			try
-			{
-				if (url.StartsWith("http://") || url.StartsWith("https://"))
-				{
-					using (HttpResponseMessage response = s_http.GetAsync(url).GetAwaiter().GetResult())
-					{
-						bytes = response.Content.ReadAsByteArrayAsync().GetAwaiter().GetResult();
-						if (!response.IsSuccessStatusCode)
-						{
-							error = (int)response.StatusCode + " " + response.ReasonPhrase;
-						}
-					}
-				}
-				else
-				{
-					bytes = File.ReadAllBytes(url.StartsWith("file://") ? Uri.UnescapeDataString(url.Substring(7)) : url);
-				}
-			}
-			catch (Exception e)
-			{
-				bytes = new byte[0];
-				error = e.Message;
-			}
 		}
 
 		public WWW(string url, byte[] postData)
 		{
 			try
 			{
-				using (HttpResponseMessage response = s_http.PostAsync(url, new ByteArrayContent(postData)).GetAwaiter().GetResult())
+				if (postData == null && !url.StartsWith("http://") && !url.StartsWith("https://"))
+				{
+					bytes = File.ReadAllBytes(url.StartsWith("file://") ? Uri.UnescapeDataString(url.Substring(7)) : url);
+					return;
+				}
+				using (HttpResponseMessage response = (postData == null ? s_http.GetAsync(url) : s_http.PostAsync(url, new ByteArrayContent(postData))).GetAwaiter().GetResult())
 				{
 					bytes = response.Content.ReadAsByteArrayAsync().GetAwaiter().GetResult();
 					if (!response.IsSuccessStatusCode)
